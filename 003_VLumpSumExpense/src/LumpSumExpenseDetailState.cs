@@ -154,8 +154,8 @@ namespace VLumpSumExpense
 			mDocumentController.SetBoInterface(mBo);
 			FillData();
 			mDocumentController.UpdateActions();
-			// Only in list mode is the selection pushed back to the data source.
-			if (mListType == StateType.LIST)
+			// Only the current list's detail pushes the selection back to the data source.
+			if (mListType == StateType.PT_CURRENT)
 			{
 				mDataSource.SetSelectedBo(mBo);
 			}
@@ -302,9 +302,9 @@ namespace VLumpSumExpense
 		}
 		private void UpdateEnabled()
 		{
-			// The valid-from date is editable only when creating a record, since it identifies the
-			// entry being edited.
-			if (mListType == StateType.DETAIL_NEW)
+			// The valid-from date is editable only in the current list's detail, where a new date
+			// starts a new version.
+			if (mListType == StateType.PT_CURRENT)
 			{
 				mFrame.ValidFromVDateField.Enabled = 
 					true;
@@ -314,9 +314,9 @@ namespace VLumpSumExpense
 				mFrame.ValidFromVDateField.Enabled = 
 					false;
 			}
-			// In delete mode every value and value-type field is read-only, so the record is shown
-			// as it will be removed.
-			if (mListType != StateType.DETAIL_DELETE)
+			// In the history views every value and value-type field is read-only, so a past version
+			// is shown as it was saved.
+			if (mListType == StateType.PT_CURRENT)
 			{
 				mFrame.LumpSumExpenseField.Enabled = true;
 				mFrame.RateOfIncreaseField.Enabled = true;

@@ -20,6 +20,13 @@ namespace VLumpSumExpense
 		private string mOidValueTypePresident;
 		private string mOidValueTypeVicePresident;
 		private string mOidValueTypeDecrease;
+		public LumpSumExpenseListState(TVLumpSumExpenseListFrame frame, LumpSumExpenseController controller, DataSource<LumpSumExpense, EmptyData> dataSource)
+			: base(controller, frame.Grid)
+		{
+			mFrame = frame;
+			mController = controller;
+			mDataSource = dataSource;
+		}
 		#region IDisposable
 		[HandleProcessCorruptedStateExceptions]
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
@@ -73,9 +80,9 @@ namespace VLumpSumExpense
 		{
 			mFrame.SetState(this);
 			mGrid.SetState(this);
-			// Only a standalone list loads its own data; other list types are filled by whoever
-			// embeds them.
-			if (mListType == StateType.StateTypeStandalone)
+			// Only the current list loads its own data; the history and effective lists are filled
+			// by HistoryList and EffectiveList of the current list.
+			if (mListType == StateType.PT_CURRENT)
 			{
 				Load();
 			}
@@ -368,8 +375,8 @@ namespace VLumpSumExpense
 		public override bool IsCreateable()
 		{
 			// Creating is allowed only when the loaded list is empty, so at most one entry can
-			// exist; export and unknown list types never allow it.
-			if (mListType == StateType.StateTypeExport || mListType == StateType.StateTypeUnkown)
+			// exist; the history lists never allow it.
+			if (mListType != StateType.PT_CURRENT)
 			{
 				return false;
 			}

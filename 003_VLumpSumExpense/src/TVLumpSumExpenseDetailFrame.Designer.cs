@@ -2,7 +2,6 @@ using BaseWrapper;
 using PersonnelGui;
 using DBTWrapper;
 using VarCom10;
-using PersonnelStringListsV10;
 using System.Resources;
 using System;
 using System.ComponentModel;

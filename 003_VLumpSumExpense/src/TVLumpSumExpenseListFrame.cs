@@ -1,6 +1,5 @@
 using PersonnelStringLists;
 using VLumpSumExpense;
-using DbtStringLists;
 using BaseWrapper;
 using PersonnelWrapper;
 using PersonnelGui;
@@ -11,7 +10,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using ForwardSoftware.Windows.Forms;
 using VarCom10;
-using XLSExporter;
 using DBTWrapper;
 using PForms;
 

@@ -1,0 +1,4 @@
+namespace VarCom10
+{
+    public delegate void ButtonClickEventHandler(object sender);
+}

@@ -1,0 +1,23 @@
+namespace VarCom10
+{
+    /// <summary>
+    /// Turns a cell value into the text the grid shows.
+    /// </summary>
+    public class VCellFormatter
+    {
+        protected bool mInputRequired;
+        protected int mMaxLength;
+
+        public void SetInputRequired(bool inputRequired)
+        {
+            mInputRequired = inputRequired;
+        }
+
+        public void SetMaxLength(int maxLength)
+        {
+            mMaxLength = maxLength;
+        }
+
+        public virtual string Format(object value, VStateGrid grid) => value?.ToString() ?? "";
+    }
+}

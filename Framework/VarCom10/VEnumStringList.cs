@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// The display strings of enum values, in combo order: GetEnum maps a combo index to its value,
+    /// GetString gives a value's text (also for values that are not offered in the list).
+    /// </summary>
+    public class VEnumStringList<TEnum> : TTntStringList
+    {
+        private readonly List<TEnum> mValues = new List<TEnum>();
+        private readonly Dictionary<TEnum, string> mTexts = new Dictionary<TEnum, string>();
+
+        protected void Add(TEnum value, string text)
+        {
+            mValues.Add(value);
+            Add(text);
+            mTexts[value] = text;
+        }
+
+        protected void SetText(TEnum value, string text)
+        {
+            mTexts[value] = text;
+        }
+
+        public TEnum GetEnum(int index) => mValues[index];
+
+        public int GetIndex(TEnum value) => mValues.IndexOf(value);
+
+        public string GetString(TEnum value) => mTexts.TryGetValue(value, out string text) ? text : value.ToString();
+    }
+}

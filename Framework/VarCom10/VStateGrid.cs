@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Specialized;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
+using BaseWrapper;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// The grid of a list state. A cell keeps the value the state set (as its Tag) and shows it
+    /// through the state's cell formatter; the state decides which cells can be edited and learns
+    /// which row the user selects.
+    /// </summary>
+    public class VStateGrid : DataGridView
+    {
+        private IGridState mState;
+        private bool mSilent;
+
+        public VStateGrid()
+        {
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+        }
+
+        public object AdditionalExcelInfo { get; set; }
+
+        public bool AdvanceOnEnter { get; set; }
+
+        public StringCollection ColumnHidden { get; set; }
+
+        public StringCollection ColumnHide { get; set; }
+
+        public bool EditorMode { get; set; }
+
+        public int FixedCols { get; set; }
+
+        public ImageList GridImages { get; set; }
+
+        public int RowsCount { get; set; }
+
+        public bool ShowMaxMinDate { get; set; }
+
+        public bool ShowZero { get; set; }
+
+        public int VFixedColumns { get; set; }
+
+        public bool VRowSelection { get; set; }
+
+        public void SetState(VState state)
+        {
+            mState = state as IGridState;
+        }
+
+        public void HideInplaceEdit()
+        {
+            EndEdit();
+        }
+
+        public void HideColumn(int col)
+        {
+            Columns[col].Visible = false;
+        }
+
+        public void SetRowCount(int count)
+        {
+            Silently(() =>
+            {
+                Rows.Clear();
+                if (count > 0)
+                {
+                    Rows.Add(count);
+                }
+            });
+        }
+
+        public void SetCellValue(int col, int row, object value)
+        {
+            DataGridViewCell cell = this[col, row];
+            cell.Tag = value;
+            cell.Value = Format(col, row, value);
+            cell.ReadOnly = mState == null || !mState.GridIsCellEditable(col, row);
+        }
+
+        private string Format(int col, int row, object value)
+        {
+            VCellFormatter formatter = mState?.GridGetCellFormatter(col, row);
+            if (formatter != null)
+            {
+                return formatter.Format(value, this);
+            }
+            switch (value)
+            {
+                case null:
+                    return "";
+                case VDate date:
+                    return date.IsMaxDate() && !ShowMaxMinDate ? "" : date.ToString();
+                case VFixed number:
+                    return number.GetValue() == 0 && !ShowZero ? "" : number.ToString(2, true);
+                default:
+                    return value.ToString();
+            }
+        }
+
+        public object GetCellValue(int col, int row) => this[col, row].Tag;
+
+        public VDate GetCellValueAsVDate(int col, int row) => GetCellValue(col, row) as VDate;
+
+        public VFixed GetCellValueAsFixed(int col, int row) => GetCellValue(col, row) as VFixed ?? new VFixed(0);
+
+        public string GetCellValueAsString(int col, int row) => GetCellValue(col, row)?.ToString() ?? "";
+
+        public void SelectRow(int row)
+        {
+            Silently(() =>
+            {
+                DataGridViewColumn column = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+                if (row >= 0 && row < RowCount && column != null)
+                {
+                    CurrentCell = this[column.Index, row];
+                }
+            });
+        }
+
+        private void Silently(Action action)
+        {
+            bool silent = mSilent;
+            mSilent = true;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                mSilent = silent;
+            }
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            if (!mSilent && CurrentCell != null)
+            {
+                mState?.GridRowChanged(CurrentCell.RowIndex);
+            }
+        }
+
+        /// <summary>
+        /// A print of the grid's visible columns, one line per row.
+        /// </summary>
+        public PrintDocument CreatePrintDocument(string title)
+        {
+            PrintDocument document = new PrintDocument { DocumentName = title };
+            int next = 0;
+            document.PrintPage += (sender, e) =>
+            {
+                float y = e.MarginBounds.Top;
+                float line = Font.GetHeight(e.Graphics) + 2;
+                DataGridViewColumn[] columns = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToArray();
+                e.Graphics.DrawString(title + "\n" + string.Join(" | ", columns.Select(c => c.HeaderText)), Font, Brushes.Black, e.MarginBounds.Left, y);
+                y += 2 * line;
+                for (; next < RowCount && y + line < e.MarginBounds.Bottom; next++, y += line)
+                {
+                    e.Graphics.DrawString(string.Join(" | ", columns.Select(c => this[c.Index, next].Value)), Font, Brushes.Black, e.MarginBounds.Left, y);
+                }
+                e.HasMorePages = next < RowCount;
+            };
+            return document;
+        }
+    }
+}

@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using App;
+using VarCom10;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Runs the tests' window work on one UI thread that holds the program's main window, and
+    /// answers the modal dialogs the program shows: each with the next queued answer, else it is
+    /// cancelled. Every dialog's text is kept in Shown.
+    /// </summary>
+    public static class Ui
+    {
+        private static MainWindow sMain;
+        private static readonly Queue<Action<Form>> sAnswers = new Queue<Action<Form>>();
+        private static readonly HashSet<Form> sSeen = new HashSet<Form>();
+        public static readonly List<string> Shown = new List<string>();
+
+        public static MainWindow Main
+        {
+            get
+            {
+                if (sMain == null)
+                {
+                    ManualResetEvent ready = new ManualResetEvent(false);
+                    Thread thread = new Thread(() =>
+                    {
+                        sMain = new MainWindow();
+                        sMain.Show();
+                        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+                        timer.Tick += (sender, e) => AnswerDialogs();
+                        timer.Start();
+                        ready.Set();
+                        Application.Run(sMain);
+                    });
+                    thread.SetApartmentState(ApartmentState.STA);
+                    thread.IsBackground = true;
+                    thread.Start();
+                    ready.WaitOne();
+                }
+                return sMain;
+            }
+        }
+
+        public static void Run(Action action)
+        {
+            Exception failure = null;
+            Main.Invoke((MethodInvoker)(() =>
+            {
+                try
+                {
+                    Shown.Clear();
+                    sAnswers.Clear();
+                    Stubs.AppServer.Reset();
+                    action();
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                finally
+                {
+                    foreach (Form child in sMain.MdiChildren)
+                    {
+                        child.FormClosing += (sender, e) => e.Cancel = false;
+                        child.Close();
+                    }
+                }
+            }));
+            if (failure != null)
+            {
+                throw new Exception(failure.Message, failure);
+            }
+        }
+
+        /// <summary>
+        /// The next modal dialog gets this answer.
+        /// </summary>
+        public static void Answer(Action<Form> answer)
+        {
+            sAnswers.Enqueue(answer);
+        }
+
+        public static void Answer(DialogResult result)
+        {
+            Answer(form => form.DialogResult = result);
+        }
+
+        private static void AnswerDialogs()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !sSeen.Contains(f)).ToList())
+            {
+                sSeen.Add(form);
+                string text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string;
+                Shown.Add(text ?? form.Text);
+                if (sAnswers.Count > 0)
+                {
+                    sAnswers.Dequeue()(form);
+                }
+                else
+                {
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Opens a document through its entry in the main window's menu.
+        /// </summary>
+        public static T Open<T>(string menuText) where T : TVDocument
+        {
+            Main.ModulesMenu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == menuText).PerformClick();
+            return Main.MdiChildren.OfType<T>().Last();
+        }
+
+        /// <summary>
+        /// Runs one of the main window's shared actions as the document's tool bar button does.
+        /// </summary>
+        public static void Click(ToolStripItem button)
+        {
+            if (button is ToolStripSplitButton split)
+            {
+                split.PerformButtonClick();
+            }
+            else
+            {
+                button.PerformClick();
+            }
+        }
+
+        /// <summary>
+        /// Types into a field as the user does (not through the program's Text setter).
+        /// </summary>
+        public static void Type(TextBox field, string text)
+        {
+            field.SelectAll();
+            field.SelectedText = text;
+        }
+
+        /// <summary>
+        /// The field loses the focus.
+        /// </summary>
+        public static void Leave(Control field)
+        {
+            typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field, new object[] { EventArgs.Empty });
+        }
+    }
+}
