@@ -43,7 +43,7 @@ namespace App
 
         private void AddAction(string id, Action<VDocumentController> run)
         {
-            TTntAction action = new TTntAction { ID = id, Text = id, Enabled = false };
+            TTntAction action = new TTntAction { ID = id, Enabled = false };
             action.Execute += (sender, e) =>
             {
                 TVDocument document = ((sender as ToolStripItem)?.Owner?.FindForm() ?? ActiveMdiChild) as TVDocument;
@@ -62,10 +62,13 @@ namespace App
         }
 
         /// <summary>
-        /// Shows the document (its Load makes it a child of this window) and initializes it.
+        /// Shows the document and initializes it. Its Load makes it a child of this window; it is
+        /// one before it is shown too, since Mono cannot close a child that became one while
+        /// loading.
         /// </summary>
         public void OpenDocument(TVDocument document)
         {
+            document.MdiParent = this;
             document.Show();
             document.Initialize();
         }

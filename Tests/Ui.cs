@@ -22,6 +22,7 @@ namespace Tests
         private static readonly Queue<Action<Form>> sAnswers = new Queue<Action<Form>>();
         private static readonly HashSet<Form> sSeen = new HashSet<Form>();
         public static readonly List<string> Shown = new List<string>();
+        private static Exception sAnswerFailure;
 
         public static MainWindow Main
         {
@@ -32,6 +33,7 @@ namespace Tests
                     ManualResetEvent ready = new ManualResetEvent(false);
                     Thread thread = new Thread(() =>
                     {
+                        Application.ThreadException += (sender, e) => sAnswerFailure = sAnswerFailure ?? e.Exception;
                         sMain = new MainWindow();
                         sMain.Show();
                         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -58,12 +60,13 @@ namespace Tests
                 {
                     Shown.Clear();
                     sAnswers.Clear();
+                    sAnswerFailure = null;
                     Stubs.AppServer.Reset();
                     action();
                 }
                 catch (Exception e)
                 {
-                    failure = e;
+                    failure = sAnswerFailure ?? e;
                 }
                 finally
                 {
@@ -72,8 +75,10 @@ namespace Tests
                         child.FormClosing += (sender, e) => e.Cancel = false;
                         child.Close();
                     }
+                    Application.DoEvents();
                 }
             }));
+            failure = failure ?? sAnswerFailure;
             if (failure != null)
             {
                 throw new Exception(failure.Message, failure);
@@ -100,11 +105,18 @@ namespace Tests
                 sSeen.Add(form);
                 string text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string;
                 Shown.Add(text ?? form.Text);
-                if (sAnswers.Count > 0)
+                try
                 {
-                    sAnswers.Dequeue()(form);
+                    if (sAnswers.Count > 0)
+                    {
+                        sAnswers.Dequeue()(form);
+                    }
                 }
-                else
+                catch (Exception e)
+                {
+                    sAnswerFailure = sAnswerFailure ?? e;
+                }
+                if (form.DialogResult == DialogResult.None)
                 {
                     form.DialogResult = DialogResult.Cancel;
                 }
@@ -117,6 +129,7 @@ namespace Tests
         public static T Open<T>(string menuText) where T : TVDocument
         {
             Main.ModulesMenu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == menuText).PerformClick();
+            Application.DoEvents();
             return Main.MdiChildren.OfType<T>().Last();
         }
 

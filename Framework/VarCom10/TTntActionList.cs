@@ -10,7 +10,8 @@ namespace VarCom10
 {
     /// <summary>
     /// A list of actions. SetAction binds a button or menu item to an action, of this list or of
-    /// another one: a click executes the action, and the item is enabled as the action is.
+    /// another one: a click executes the action, the item is enabled as the action is, and it
+    /// shows the action's text where the action has one.
     /// </summary>
     public class TTntActionList : Control, ISupportInitialize
     {
@@ -84,6 +85,11 @@ namespace VarCom10
                 else
                 {
                     ((Control)component).Click += OnClick;
+                }
+                if (!string.IsNullOrEmpty(action.Text) && component is ToolStripItem shown)
+                {
+                    shown.Text = action.Text;
+                    shown.ToolTipText = action.ToolTipText;
                 }
                 action.EnabledChanged += OnEnabledChanged;
                 OnEnabledChanged(action, EventArgs.Empty);

@@ -45,7 +45,8 @@ namespace VarCom10
 
         private void SetAction(string id, bool enabled)
         {
-            if (MdiParent != null && (MdiParent.ActiveMdiChild == null || MdiParent.ActiveMdiChild == this))
+            Form active = MdiParent?.ActiveMdiChild;
+            if (MdiParent != null && (active == null || active == this || active.IsDisposed || !active.Visible))
             {
                 Burkovsky.Controls.TTntAction action = NetHelpers.FindActionByName(MdiParent, id);
                 if (action != null)

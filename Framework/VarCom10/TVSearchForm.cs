@@ -23,6 +23,7 @@ namespace VarCom10
 
         public TVSearchForm(string title, params string[] headers)
         {
+            ClientSize = new Size(484, 345);
             SearchEdit = new TextBox { Location = new Point(12, 12), Width = 200 };
             ResultListView = new ListView
             {
@@ -49,7 +50,6 @@ namespace VarCom10
             Text = title;
             StartPosition = FormStartPosition.CenterParent;
             MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            ClientSize = new Size(484, 345);
         }
 
         /// <summary>

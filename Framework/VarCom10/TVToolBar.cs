@@ -13,6 +13,14 @@ namespace VarCom10
         private List<string> mLicensedButtons;
 
         /// <summary>
+        /// Buttons that do not fit go on to a second row.
+        /// </summary>
+        public TVToolBar()
+        {
+            LayoutStyle = ToolStripLayoutStyle.Flow;
+        }
+
+        /// <summary>
         /// A transparent tool bar takes the control colour, so its buttons stay readable.
         /// </summary>
         public new Color BackColor
