@@ -128,9 +128,9 @@ namespace Tests
                 Assert.Equal("1002", detail.ValueTypeCompensationPresidentField.Text);
                 Assert.Equal("Aufwandsentschädigung Präsident", detail.ValueTypeCompensationPresidentEdit.Text);
 
-                // An unknown key is not taken: the dialog offers every value type, and without a
-                // pick the field shows the value type chosen before.
-                Ui.Answer(dialog => Assert.Equal(5, ((TVValueTypeSearchForm)dialog).ResultListView.Items.Count));
+                // An unknown key is not taken: the dialog finds nothing, and without a pick the
+                // field shows the value type chosen before.
+                Ui.Answer(dialog => Assert.Equal(0, ((TVValueTypeSearchForm)dialog).ResultListView.Items.Count));
                 Ui.Type(detail.ValueTypeCompensationPresidentField.EditControl, "999");
                 Ui.Leave(detail.ValueTypeCompensationPresidentField);
                 Assert.Equal("1002", detail.ValueTypeCompensationPresidentField.Text);

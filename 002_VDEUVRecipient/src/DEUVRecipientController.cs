@@ -1,5 +1,4 @@
 using System;
-using SelreRen.Windows.Forms.SharedImageLists;
 using System.Windows.Forms;
 using BaseWrapper;
 using FrameworkWrapper;
@@ -11,7 +10,6 @@ using PersonnelStringLists;
 using PersonnelWrapper;
 using PForms;
 using VarCom10;
-using VFrameworkStringLists;
 
 namespace VDEUVRecipient
 {
@@ -31,6 +29,24 @@ namespace VDEUVRecipient
 	    private TypeOfHealthFundEnumStringList mTypeOfHealthFundEnumStringList = null;
 	    private TVHealthFundSearchForm mTVHealthFundSearchForm = null;
 	    private readonly VDate mVDate = null;
+	    public DEUVRecipientController(TVDEUVRecipientForm form) : base(form)
+	    {
+		    mForm = form;
+		    mTypeOfHealthFundEnumStringList = new TypeOfHealthFundEnumStringList();
+		    mTVHealthFundSearchForm = new TVHealthFundSearchForm();
+		    mVDate = new VDate();
+	    }
+	    /// <summary>
+	    /// Copies the date into the controller's own date; the caller keeps its object.
+	    /// </summary>
+	    public void SetmVDate(VDate date)
+	    {
+		    mVDate.Assign(date);
+	    }
+	    public VDate GetmVDate()
+	    {
+		    return mVDate;
+	    }
 	    /// <summary>
 	    /// Builds a sort definition from one empty element; passing null means no sort fields are
 	    /// set on it.

@@ -8,6 +8,7 @@ using PersonnelGui;
 using PersonnelGlobalWrapper;
 using PersonnelStringLists;
 using PersonnelWrapper;
+using PForms;
 using VarCom10;
 
 namespace VDEUVRecipient
@@ -21,7 +22,7 @@ namespace VDEUVRecipient
         public static String STATE_ID = "DEUVRecipientDetailState";
 	    private TVDEUVRecipientDetailFrame mFrame = null;
 	    private DEUVRecipientController mController = null;
-	    private StateType mListType = StateType.stStandard;
+	    private StateType mListType = StateType.PT_CURRENT;
 	    private RegionStringList mRegionStringList = null;
 		private FederalStateStringList mFederalStateStringList = null;
 		private PersonnelCompanyStringList mCompanyStringList = null;
@@ -43,6 +44,14 @@ namespace VDEUVRecipient
 	    private ContactListState mContactListState = null;
 	    private String mOidHealthFund;
 	    private DEUVSenderStringList mDEUVSenderStringList = null;
+	    public DEUVRecipientDetailState(TVDEUVRecipientDetailFrame frame, DEUVRecipientController controller, DataSource<DEUVRecipient, EmptyData> dataSource)
+		    : base(controller, dataSource)
+	    {
+		    mFrame = frame;
+		    mController = controller;
+		    // The type combo holds the fund types one to one, as GetEnum(SelectedIndex) expects.
+		    mFrame.TypeOfHealthFundVComboBox.VItems = controller.GetTypeOfHealthFundEnumStringList();
+	    }
 	    /// <summary>
 	    /// Releases every owned value object in a fixed order; each step sits in its own finally,
 	    /// so one failing Dispose cannot leave the later ones unreleased.
@@ -130,6 +139,118 @@ namespace VDEUVRecipient
 			    base.Dispose(false);
 		    }
 	    }
+        public override TVTranslator GetTranslator()
+        {
+	        return mFrame.VTranslator1;
+        }
+        /// <summary>
+        /// Shows the selected recipient; only the current list's detail can be edited, and sender
+        /// and fund type only while the recipient is new.
+        /// </summary>
+        public override void Initialize()
+        {
+	        mFrame.SetState(this);
+	        mBo = mDataSource.GetSelected();
+	        mDocumentController.SetBoInterface(mBo);
+	        FillData();
+	        FieldsEnabled(mListType == StateType.PT_CURRENT);
+	        mFrame.DEUVSenderVComboBox.Enabled = mBo.IsNew();
+	        mFrame.TypeOfHealthFundVComboBox.Enabled = mBo.IsNew();
+	        mDocumentController.UpdateActions();
+        }
+        /// <summary>
+        /// The inverse of RetrieveData: every field from the recipient.
+        /// </summary>
+        public override void FillData()
+        {
+	        using (Guard guard = new Guard(mDocumentController))
+	        {
+		        mRoot.Assign(mBo.GetRoot());
+		        mHistory.Assign(mBo.GetHistory());
+		        using (VDate validFrom = mBo.IsNew() ? new VDate() : new VDate(mBo.GetInternalValidFrom()))
+		        {
+			        mFrame.ValidFromVDateField.SetDate(validFrom);
+			        mController.SetmVDate(validFrom);
+		        }
+		        FillDEUVSenderVComboBox();
+		        if (!mBo.IsNew())
+		        {
+			        mFrame.DEUVSenderVComboBox.SelectedIndex = mDEUVSenderStringList.GetIndex(mRoot.GetOidDEUVSender());
+		        }
+		        mFrame.TypeOfHealthFundVComboBox.SelectedIndex = mBo.IsNew() ? -1 : mController.GetTypeOfHealthFundEnumStringList().GetIndex(mRoot.GetTypeOfHealthFund());
+		        mOidHealthFund = mHistory.GetOidHealthFund();
+		        FillHealthFund();
+		        mFrame.NameVEdit.Text = mHistory.GetName();
+		        mFrame.StdCompanyNumberVEdit.Text = mHistory.GetStdCompanyNumber();
+		        mFrame.KeyVEdit.Text = mHistory.GetStdCompanyNumber();
+		        mFrame.DescriptionVEdit.Text = mHistory.GetName();
+		        using (PostalAddress address = mHistory.GetAddress())
+		        {
+			        mFrame.PAddressPanel1.SetPostalAddress(address);
+		        }
+		        mFrame.FileNumberOfDEUVVNumberField.SetInt(mHistory.GetFileNumberOfDEUV());
+		        mFrame.FileNumberOfStatementOfContributionsVNumberField.SetInt(mHistory.GetFileNumberOfStatementOfContributions());
+		        mFrame.FileNumberZahlsAdviceVNumberField.SetInt(mHistory.GetFileNumberZahlsAdvice());
+		        mFrame.FileNumberKVdRStatementOfContributionsVNumberField.SetInt(mHistory.GetFileNumberKVdRStatementOfContributions());
+		        mFrame.FileNumberAAGVNumberField.SetInt(mHistory.GetFileNumberAAG());
+		        mFrame.FileNumberEELVNumberField.SetInt(mHistory.GetFileNumberEEL());
+		        mFrame.FileNumberRVBEAVNumberField.SetInt(mHistory.GetFileNumberRVBEA());
+		        mFrame.FileNumberAEINSVNumberField.SetInt(mHistory.GetFileNumberAEINS());
+		        mFrame.FileNumberEAUVNumberField.SetInt(mHistory.GetFileNumberEAU());
+		        mFrame.FileNumberALGVNumberField.SetInt(mHistory.GetFileNumberALG());
+		        mFrame.FileNumberEUBPVNumberField.SetInt(mHistory.GetFileNumberEUBP());
+		        mCommunication.Assign(mHistory.GetComs());
+		        mFrame.PhoneVEdit.Text = mCommunication.GetTelephoneNumber();
+		        mFrame.FaxVEdit.Text = mCommunication.GetFaxNumber();
+		        mFrame.EMailVEditPanel.Text = mCommunication.GetEmailAddress();
+		        mFrame.HomepageURLVEditPanel.Text = mCommunication.GetInternetAddress();
+		        mContacts = mBo.GetContacts();
+		        mContactListState.SetmBos(mContacts);
+		        mNotes = mBo.GetNotes();
+		        mNoteListState.SetmBos(mNotes);
+		        SetLabelTexts();
+	        }
+        }
+        /// <summary>
+        /// Searches the health fund of the selected fund type (typed text, or the button). A fund
+        /// found fills the fund, name, company number and address; a typed text that is not taken
+        /// leaves no fund linked.
+        /// </summary>
+        public void SearchHealthFund(bool showForced)
+        {
+	        try
+	        {
+		        if (mFrame.HealthFundVEditPanel.Text.Length == 0 && !showForced)
+		        {
+			        ClearHealthFund();
+			        return;
+		        }
+		        TVHealthFundSearchForm form = mController.GetHealthFundSearchForm();
+		        TypeOfHealthFundEnum type = mController.GetTypeOfHealthFundEnumStringList().GetEnum(mFrame.TypeOfHealthFundVComboBox.SelectedIndex);
+		        if (form.ShowHealthFunds(mFrame.HealthFundVEditPanel.Text, type, showForced) == DialogResult.OK)
+		        {
+			        mOidHealthFund = ((HealthFundSF)form.GetSelected()).GetObjectID();
+			        using (HealthFund fund = new HealthFund(HealthFund.GetObjectFromObjectId(mOidHealthFund, VDate.MAXDATE, VDate.MAXDATE)))
+			        using (PostalAddress address = fund.GetHealthFundTP().GetAddress())
+			        {
+				        mFrame.HealthFundVEditPanel.Text = fund.GetHealthFundTP().GetShortDescription();
+				        mFrame.NameVEdit.Text = fund.GetHealthFundTP().GetName();
+				        mFrame.StdCompanyNumberVEdit.Text = fund.GetHealthFundTP().GetStdCompanyNumber();
+				        mFrame.PAddressPanel1.SetPostalAddress(address);
+			        }
+			        EnableSave();
+		        }
+		        else if (mFrame.HealthFundVEditPanel.IsChanged())
+		        {
+			        ClearHealthFund();
+			        EnableSave();
+		        }
+	        }
+	        catch (VException e)
+	        {
+		        mDocumentController.ShowException(e);
+	        }
+        }
         // implement abstract methods from VDetailState
         /// <summary>
         /// Reads the data from an according detail view into the boState. Called automatically.
@@ -144,7 +265,7 @@ namespace VDEUVRecipient
 		        return;
 	        }
 	        /* Root */
-	        if (((DEUVRecipientWrapper)mBo).IsNew())
+	        if (((DEUVRecipient)mBo).IsNew())
 	        {
 		        // Sending office and fund type go to the root only for a new recipient; for an
 		        // existing one they stay as stored. Index 0 is the leading entry of the list and
@@ -318,7 +439,7 @@ namespace VDEUVRecipient
 		        mFrame.DEUVSenderVComboBox.VItems = mDEUVSenderStringList;
 		        // A count of 2 means one sender plus the leading entry; a new recipient then gets
 		        // that sender preselected.
-		        if (((DEUVRecipientWrapper)mBo).IsNew() && ((global::VarCom10.TTntStringList)mDEUVSenderStringList).Count == 2)
+		        if (((DEUVRecipient)mBo).IsNew() && ((global::VarCom10.TTntStringList)mDEUVSenderStringList).Count == 2)
 		        {
 			        mFrame.DEUVSenderVComboBox.SelectedIndex = 1;
 		        }
@@ -342,7 +463,7 @@ namespace VDEUVRecipient
 	        }
 	        // Only a new recipient can change its sender, so existing ones keep the list they
 	        // have.
-	        if (((DEUVRecipientWrapper)mBo).IsNew())
+	        if (((DEUVRecipient)mBo).IsNew())
 	        {
 		        if (mDEUVSenderStringList != null)
 		        {

@@ -6,6 +6,7 @@ using VarCom10;
 using PersonnelWrapper;
 using PersonnelGui;
 using PersonnelStringLists;
+using PForms;
 
 namespace VDEUVRecipient
 {
@@ -22,6 +23,22 @@ namespace VDEUVRecipient
         readonly DEUVRecipientTP mHistory;
         readonly DEUVRecipientRoot mRoot;
         DEUVSenderStringList mDEUVSenderStringListForFilter;
+
+        public DEUVRecipientListState(TVDEUVRecipientListFrame frame, DEUVRecipientController controller, DataSource<DEUVRecipient, EmptyData> dataSource)
+            : base(controller, frame.Grid)
+        {
+            mFrame = frame;
+            mController = controller;
+            mDataSource = dataSource;
+            mRoot = new DEUVRecipientRoot();
+            mHistory = new DEUVRecipientTP();
+            // Index 0 of both filter combos is the no-filter entry: the sender list brings its own
+            // empty entry, the fund types get one in front.
+            mDEUVSenderStringListForFilter = new DEUVSenderStringList(VDate.MAXDATE, VDate.MAXDATE);
+            mFrame.DEUVSenderVComboBox.VItems = mDEUVSenderStringListForFilter;
+            mFrame.TypeOfHealthFundVComboBox.Items.Add("");
+            mFrame.TypeOfHealthFundVComboBox.Items.AddRange(controller.GetTypeOfHealthFundEnumStringList().Strings.ToArray());
+        }
 
         /// <summary>
         /// Each disposal step sits in its own finally so that a failure in one still lets the later
@@ -150,7 +167,7 @@ namespace VDEUVRecipient
                 // A new recipient has no fund type yet, so the ALL entry is shown in its place.
                 if (relationship.IsNew())
                 {
-                    mGrid.SetCellValue(7, mPos, mController.GetTypeOfHealthFundEnumStringList().GetString(TypeOfHealthFundEnum.ALL));
+                    mGrid.SetCellValue(7, mPos, mController.GetTypeOfHealthFundEnumStringList().GetString(TypeOfHealthFundEnum.VPERSONNEL_TYPEOFHEALTHFUND_ENUM_ALL));
                 }
                 else {
                     mGrid.SetCellValue(7, mPos, mController.GetTypeOfHealthFundEnumStringList().GetString(mRoot.GetTypeOfHealthFund()));
@@ -248,7 +265,7 @@ namespace VDEUVRecipient
             // Index 0 of the sender combo is the no-filter entry.
             if (mFrame.DEUVSenderVComboBox.SelectedIndex > 0)
             {
-                int index = mFrame.DEUVSenderVComboBox.ItemIndex;
+                int index = mFrame.DEUVSenderVComboBox.SelectedIndex;
                 fi.SetOidDEUVSender(mDEUVSenderStringListForFilter.GetObject(ref index).GetObjectID());
             }
             else {
@@ -345,6 +362,28 @@ namespace VDEUVRecipient
                     break;
             }
             return result;
+        }
+        /// <summary>
+        /// Searches the health fund for the filter, of the fund type the filter names; a fund
+        /// picked shows its short description, without a pick the field is emptied so that the
+        /// filter does not use an earlier pick.
+        /// </summary>
+        public void SearchHealthFundForFilter(bool showForced, string text)
+        {
+            if (text.Length == 0 && !showForced)
+            {
+                return;
+            }
+            TypeOfHealthFundEnum type = mController.GetTypeOfHealthFundEnumStringList().GetEnum(mFrame.TypeOfHealthFundVComboBox.SelectedIndex - 1);
+            TVHealthFundSearchForm form = mController.GetHealthFundSearchForm();
+            if (form.ShowHealthFunds(text, type, showForced) == DialogResult.OK)
+            {
+                mFrame.HealthFundVEditPanel.Text = ((HealthFundSF)form.GetSelected()).ShortDescription;
+            }
+            else
+            {
+                mFrame.HealthFundVEditPanel.Text = "";
+            }
         }
         public override TVTranslator GetTranslator()
         {

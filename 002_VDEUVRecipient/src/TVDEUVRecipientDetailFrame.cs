@@ -2,10 +2,6 @@ namespace VDEUVRecipient {
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using PersonnelGlobal;
-    using PersonnelGui.PForms;
-    using VarCom10.VarGui;
-    using VarCom10.VarInterfaces.EdSettingsConst;
 
 
     /// <summary>
@@ -710,9 +706,9 @@ namespace VDEUVRecipient {
             this.HealthFundVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.HealthFundVEditPanel.Size = new System.Drawing.Size(379, 21);
             this.HealthFundVEditPanel.TabIndex = 2;
-            this.HealthFundVEditPanel.OnPanelExit += new PersonnelGui.PForms.PanelExitEventHandler(this.HealthFundVEditPanelPanelExit);
-            this.HealthFundVEditPanel.OnButtonClick += new PersonnelGui.PForms.ButtonClickEventHandler(this.HealthFundVEditPanelButtonClick);
-            this.HealthFundVEditPanel.OnEditChange += new PersonnelGui.PForms.ChangeEventHandler(this.Change);
+            this.HealthFundVEditPanel.OnPanelExit += new VarCom10.PanelExitEventHandler(this.HealthFundVEditPanelPanelExit);
+            this.HealthFundVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.HealthFundVEditPanelButtonClick);
+            this.HealthFundVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
             // 
             // StdCompanyNumberVEdit
             // 
@@ -998,8 +994,8 @@ namespace VDEUVRecipient {
             this.EMailVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.EMailVEditPanel.Size = new System.Drawing.Size(358, 21);
             this.EMailVEditPanel.TabIndex = 2;
-            this.EMailVEditPanel.OnButtonClick += new PersonnelGui.PForms.ButtonClickEventHandler(this.EMailVEditPanelButtonClick);
-            this.EMailVEditPanel.OnEditChange += new PersonnelGui.PForms.ChangeEventHandler(this.Change);
+            this.EMailVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.EMailVEditPanelButtonClick);
+            this.EMailVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
             // 
             // HomepageURLVEditPanel
             // 
@@ -1012,8 +1008,8 @@ namespace VDEUVRecipient {
             this.HomepageURLVEditPanel.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
             this.HomepageURLVEditPanel.Size = new System.Drawing.Size(358, 21);
             this.HomepageURLVEditPanel.TabIndex = 3;
-            this.HomepageURLVEditPanel.OnButtonClick += new PersonnelGui.PForms.ButtonClickEventHandler(this.HomepageURLVEditPanelButtonClick);
-            this.HomepageURLVEditPanel.OnEditChange += new PersonnelGui.PForms.ChangeEventHandler(this.Change);
+            this.HomepageURLVEditPanel.OnButtonClick += new VarCom10.ButtonClickEventHandler(this.HomepageURLVEditPanelButtonClick);
+            this.HomepageURLVEditPanel.OnEditChange += new VarCom10.ChangeEventHandler(this.Change);
             // 
             // NotesTabSheet
             // 

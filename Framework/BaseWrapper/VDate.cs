@@ -29,6 +29,8 @@ namespace BaseWrapper
 
         public bool IsMaxDate() => mValue.Date == DateTime.MaxValue.Date;
 
+        public bool IsMinDate() => mValue.Date == DateTime.MinValue.Date;
+
         public bool IsEqual(VDate other) => other != null && mValue.Date == other.mValue.Date;
 
         public void Assign(VDate other)

@@ -23,6 +23,12 @@ namespace BaseWrapper
             mData = new XElement(other.mData);
         }
 
+        /// <summary>
+        /// Copies of the records.
+        /// </summary>
+        public static List<T> Copies<T>(IEnumerable<T> records) where T : VRecord, new() =>
+            records.Select(record => { T copy = new T(); copy.Assign(record); return copy; }).ToList();
+
         public void Assign(VRecord other)
         {
             mData = new XElement(other.mData);
@@ -36,9 +42,9 @@ namespace BaseWrapper
             mData.Name = "data";
         }
 
-        protected string GetString(string name) => (string)mData.Attribute(name) ?? "";
+        protected internal string GetString(string name) => (string)mData.Attribute(name) ?? "";
 
-        protected void SetString(string name, string value)
+        protected internal void SetString(string name, string value)
         {
             mData.SetAttributeValue(name, value);
         }

@@ -30,6 +30,8 @@ namespace PComponents
 
         public bool TopLabelVisible { get; set; }
 
+        public bool KeyVisible { get; set; }
+
         public TopPanelValues Type { get; set; }
 
         public void SetKey(string key)

@@ -5,6 +5,7 @@ namespace PComponents
     /// </summary>
     public enum TopPanelValues
     {
-        Type2And3
+        Type2And3,
+        Either
     }
 }

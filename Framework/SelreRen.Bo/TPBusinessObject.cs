@@ -22,6 +22,19 @@ namespace SelreRen.Bo
         private DateTime mEffectiveFrom = DateTime.Today;
         private DateTime mEffectiveUntil = sOpenEnd;
 
+        protected TPBusinessObject()
+        {
+        }
+
+        protected TPBusinessObject(TPBusinessObject other)
+        {
+            mObjectId = other.mObjectId;
+            mValidFrom = new VDate(other.mValidFrom);
+            mValidUntil = new VDate(other.mValidUntil);
+            mEffectiveFrom = other.mEffectiveFrom;
+            mEffectiveUntil = other.mEffectiveUntil;
+        }
+
         /// <summary>
         /// The version's own data (root and history), without the versioning attributes.
         /// </summary>

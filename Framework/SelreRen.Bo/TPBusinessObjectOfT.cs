@@ -14,6 +14,16 @@ namespace SelreRen.Bo
         private readonly TRoot mRoot = new TRoot();
         private readonly THistory mHistory = new THistory();
 
+        protected TPBusinessObject()
+        {
+        }
+
+        protected TPBusinessObject(TPBusinessObject<TRoot, THistory> other) : base(other)
+        {
+            mRoot.Assign(other.mRoot);
+            mHistory.Assign(other.mHistory);
+        }
+
         public TRoot GetRoot() => mRoot;
 
         public void SetRoot(TRoot root)

@@ -9,7 +9,7 @@ namespace VarCom10
     /// <summary>
     /// A search dialog: a search text and the matching objects in a list to pick one from. A
     /// search with exactly one match takes it without the dialog unless the dialog is forced;
-    /// with no match the dialog starts with everything.
+    /// otherwise the dialog shows the matches, or says that nothing was found.
     /// </summary>
     public class TVSearchForm : Form
     {
@@ -17,6 +17,7 @@ namespace VarCom10
         public readonly ListView ResultListView;
         public readonly Button OkButton;
         public readonly Button CancelButton1;
+        public readonly Label NothingFoundLabel;
         private Func<string, IEnumerable<object>> mQuery;
         private Func<object, string[]> mColumns;
         private object mSelected;
@@ -39,9 +40,10 @@ namespace VarCom10
             {
                 ResultListView.Columns.Add(header, 440 / headers.Length);
             }
+            NothingFoundLabel = new Label { Text = "Keine Einträge gefunden.", Location = new Point(12, 315), AutoSize = true, Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
             OkButton = new Button { Text = "OK", Location = new Point(316, 310), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
             CancelButton1 = new Button { Text = "Abbrechen", DialogResult = DialogResult.Cancel, Location = new Point(397, 310), Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
-            Controls.AddRange(new Control[] { SearchEdit, ResultListView, OkButton, CancelButton1 });
+            Controls.AddRange(new Control[] { SearchEdit, ResultListView, NothingFoundLabel, OkButton, CancelButton1 });
             SearchEdit.TextChanged += (sender, e) => Fill();
             OkButton.Click += (sender, e) => Pick();
             ResultListView.DoubleClick += (sender, e) => Pick();
@@ -66,7 +68,7 @@ namespace VarCom10
                 mSelected = found[0];
                 return DialogResult.OK;
             }
-            SearchEdit.Text = found.Count == 0 ? "" : text;
+            SearchEdit.Text = text;
             Fill();
             return ShowDialog() == DialogResult.OK && mSelected != null ? DialogResult.OK : DialogResult.Cancel;
         }
@@ -87,6 +89,7 @@ namespace VarCom10
             {
                 ResultListView.Items[0].Selected = true;
             }
+            NothingFoundLabel.Visible = ResultListView.Items.Count == 0;
             ResultListView.EndUpdate();
         }
 

@@ -3,11 +3,12 @@ using BaseWrapper;
 namespace VarCom10
 {
     /// <summary>
-    /// Shows a date as dd.MM.yyyy; the open end (MAXDATE) only where the grid shows it.
+    /// Shows a date as dd.MM.yyyy; the open ends (MAXDATE, the first date) only where the grid
+    /// shows them.
     /// </summary>
     public class VDateCellFormatter : VCellFormatter
     {
         public override string Format(object value, VStateGrid grid) =>
-            value is VDate date ? (date.IsMaxDate() && !grid.ShowMaxMinDate ? "" : date.ToString()) : "";
+            value is VDate date ? ((date.IsMaxDate() || date.IsMinDate()) && !grid.ShowMaxMinDate ? "" : date.ToString()) : "";
     }
 }

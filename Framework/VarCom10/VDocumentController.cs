@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BaseWrapper;
+using FrameworkWrapper;
 
 namespace VarCom10
 {
@@ -15,6 +16,9 @@ namespace VarCom10
         protected VState mState;
         private readonly List<VState> mStates = new List<VState>();
         private int mUpdateCount;
+        private List<Company> mCompanies;
+        private TVCompanyComboBox mCompanyComboBox;
+        private int mCompanyIndex;
 
         public VDocumentController(TVDocument document)
         {
@@ -97,7 +101,44 @@ namespace VarCom10
 
         public bool IsLastItem() => mState == null || mState.IsLastItem();
 
-        public virtual bool IsCompanySelectionEnabled() => false;
+        /// <summary>
+        /// The company chosen in the document's company box, else the first; null without any.
+        /// </summary>
+        public Company GetCurrentCompany()
+        {
+            mCompanies = mCompanies ?? Company.GetCompanies();
+            return mCompanyIndex < mCompanies.Count ? mCompanies[mCompanyIndex] : null;
+        }
+
+        /// <summary>
+        /// Fills the company box; choosing a company there makes it the current one.
+        /// </summary>
+        public void InitCompanyComboBox(TVCompanyComboBox comboBox)
+        {
+            GetCurrentCompany();
+            mCompanyComboBox = comboBox;
+            comboBox.Items.Clear();
+            comboBox.Items.AddRange(mCompanies.ToArray());
+            comboBox.SelectedIndex = mCompanies.Count > 0 ? mCompanyIndex : -1;
+            comboBox.SelectedIndexChanged += (sender, e) => CompanySelectionChanged(comboBox.SelectedIndex);
+        }
+
+        private void CompanySelectionChanged(int index)
+        {
+            if (index < 0 || index == mCompanyIndex)
+            {
+                return;
+            }
+            if (!OnClose())
+            {
+                mCompanyComboBox.SelectedIndex = mCompanyIndex;
+                return;
+            }
+            mCompanyIndex = index;
+            Run(() => mState.CompanySelectionChanged(index));
+        }
+
+        public bool IsCompanySelectionEnabled() => mCompanyComboBox != null;
 
         public bool IsCompanySelectable() => mState != null && mState.IsCompanySelectable();
 

@@ -23,7 +23,10 @@ namespace VarCom10
             mTexts[value] = text;
         }
 
-        public TEnum GetEnum(int index) => mValues[index];
+        /// <summary>
+        /// The value at the combo index; without a selection (-1) the enum's first value.
+        /// </summary>
+        public TEnum GetEnum(int index) => index >= 0 && index < mValues.Count ? mValues[index] : default(TEnum);
 
         public int GetIndex(TEnum value) => mValues.IndexOf(value);
 

@@ -95,7 +95,7 @@ namespace VarCom10
                 case null:
                     return "";
                 case VDate date:
-                    return date.IsMaxDate() && !ShowMaxMinDate ? "" : date.ToString();
+                    return new VDateCellFormatter().Format(date, this);
                 case VFixed number:
                     return number.GetValue() == 0 && !ShowZero ? "" : number.ToString(2, true);
                 default:
@@ -135,6 +135,15 @@ namespace VarCom10
             {
                 mSilent = silent;
             }
+        }
+
+        /// <summary>
+        /// Only the cells the state lets the user edit get an editor.
+        /// </summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            e.Cancel = mState == null || !mState.GridIsCellEditable(e.ColumnIndex, e.RowIndex);
+            base.OnCellBeginEdit(e);
         }
 
         protected override void OnCurrentCellChanged(EventArgs e)

@@ -1,0 +1,11 @@
+using PersonnelWrapper;
+
+namespace PersonnelCompassignmentWrapper
+{
+    /// <summary>
+    /// The postal address of a company plant.
+    /// </summary>
+    public class CompanyPlantPostalAddress : PostalAddress
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using BaseWrapper;
+
+namespace PersonnelCompassignmentWrapper
+{
+    /// <summary>
+    /// A company of the personnel module.
+    /// </summary>
+    public class PCompany : VRecord
+    {
+    }
+}

@@ -1,0 +1,50 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace VarCom10
+{
+    /// <summary>
+    /// A combo box that shows the strings of a string list (VItems); ItemIndex is the selected
+    /// index.
+    /// </summary>
+    public class TVComboBox : ComboBox, IRequiredField
+    {
+        private TTntStringList mVItems;
+
+        public TTntStringList VItems
+        {
+            get => mVItems;
+            set
+            {
+                mVItems = value;
+                Items.Clear();
+                if (value != null)
+                {
+                    Items.AddRange(value.Strings.ToArray());
+                }
+            }
+        }
+
+        public int ItemIndex
+        {
+            get => SelectedIndex;
+            set => SelectedIndex = value < Items.Count ? value : -1;
+        }
+
+        public Color AdditionalColor { get; set; }
+
+        public char Delimiter { get; set; }
+
+        public int DropDownColumns { get; set; }
+
+        public string LicenseCode { get; set; }
+
+        public int OldIndex { get; set; }
+
+        public bool Required { get; set; }
+
+        public Color RequiredColor { get; set; }
+
+        public bool IsEmpty() => SelectedIndex < 0 || string.IsNullOrWhiteSpace(Text);
+    }
+}
