@@ -130,7 +130,7 @@ namespace Tests
 
                 // An unknown key is not taken: the dialog finds nothing, and without a pick the
                 // field shows the value type chosen before.
-                Ui.Answer(dialog => Assert.Equal(0, ((TVValueTypeSearchForm)dialog).ResultListView.Items.Count));
+                Ui.Answer(dialog => Assert.Empty(((TVValueTypeSearchForm)dialog).ResultListView.Items));
                 Ui.Type(detail.ValueTypeCompensationPresidentField.EditControl, "999");
                 Ui.Leave(detail.ValueTypeCompensationPresidentField);
                 Assert.Equal("1002", detail.ValueTypeCompensationPresidentField.Text);

@@ -86,7 +86,7 @@ namespace Stubs
             {
                 row.SetAttributeValue("oid", oid = NewObjectId());
             }
-            foreach (XElement old in Rows(table, oid).Where(r => (string)r.Attribute("validFrom") == (string)row.Attribute("validFrom") && r.Attribute("effUntil") == null))
+            foreach (XElement old in Rows(table, oid).Where(r => (DateTime)r.Attribute("validFrom") == (DateTime)row.Attribute("validFrom") && r.Attribute("effUntil") == null))
             {
                 old.SetAttributeValue("effUntil", now);
             }

@@ -33,9 +33,12 @@ namespace BaseWrapper
 
         public bool IsEqual(VDate other) => other != null && mValue.Date == other.mValue.Date;
 
+        /// <summary>
+        /// Takes the other date's value; without a date (null) the value stays.
+        /// </summary>
         public void Assign(VDate other)
         {
-            mValue = other.mValue;
+            mValue = other?.mValue ?? mValue;
         }
 
         public DateTime ToDateTime() => mValue;
