@@ -33,6 +33,7 @@ namespace App
             AddAction("NextAction", c => c.Next());
             AddAction("LastAction", c => c.Last());
             AddAction("ReloadAction", c => c.Reload());
+            AddDocument<BankAccountsMaintenance.TVBankAccountsMaintenanceForm>("Bank-/Kassenkonten");
             AddDocument<VDEUVRecipient.TVDEUVRecipientForm>("DEÜV-Empfänger");
             AddDocument<VLumpSumExpense.TVLumpSumExpenseForm>("Kostenpauschale");
             MainMenu.Items.Add(ModulesMenu);

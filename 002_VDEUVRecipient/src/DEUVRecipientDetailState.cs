@@ -175,7 +175,7 @@ namespace VDEUVRecipient
 		        FillDEUVSenderVComboBox();
 		        if (!mBo.IsNew())
 		        {
-			        mFrame.DEUVSenderVComboBox.SelectedIndex = mDEUVSenderStringList.GetIndex(mRoot.GetOidDEUVSender());
+			        mFrame.DEUVSenderVComboBox.SelectedIndex = mDEUVSenderStringList.GetIndexByObjectId(mRoot.GetOidDEUVSender());
 		        }
 		        mFrame.TypeOfHealthFundVComboBox.SelectedIndex = mBo.IsNew() ? -1 : mController.GetTypeOfHealthFundEnumStringList().GetIndex(mRoot.GetTypeOfHealthFund());
 		        mOidHealthFund = mHistory.GetOidHealthFund();

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using Stubs;
@@ -29,8 +30,13 @@ namespace BaseWrapper
         }
 
         /// <summary>
+        /// The protocol of the object: who changed it when, and how.
+        /// </summary>
+        public IEnumerable<XElement> GetProtocol() => AppServer.Protocol(GetTableName(), mObjectId);
+
+        /// <summary>
         /// The newest protocol entry of the object, or null.
         /// </summary>
-        public XElement GetLastChange() => AppServer.Protocol(GetTableName(), mObjectId).LastOrDefault();
+        public XElement GetLastChange() => GetProtocol().LastOrDefault();
     }
 }

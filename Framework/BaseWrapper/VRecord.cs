@@ -49,37 +49,37 @@ namespace BaseWrapper
             mData.SetAttributeValue(name, value);
         }
 
-        protected bool Has(string name) => mData.Attribute(name) != null;
+        protected internal bool Has(string name) => mData.Attribute(name) != null;
 
-        protected VFixed GetFixed(string name) => new VFixed(Has(name) ? decimal.Parse(GetString(name), CultureInfo.InvariantCulture) : 0m);
+        protected internal VFixed GetFixed(string name) => new VFixed(Has(name) ? decimal.Parse(GetString(name), CultureInfo.InvariantCulture) : 0m);
 
-        protected void SetFixed(string name, VFixed value)
+        protected internal void SetFixed(string name, VFixed value)
         {
             SetString(name, value?.GetValue().ToString(CultureInfo.InvariantCulture));
         }
 
-        protected int GetInt(string name) => Has(name) ? int.Parse(GetString(name), CultureInfo.InvariantCulture) : 0;
+        protected internal int GetInt(string name) => Has(name) ? int.Parse(GetString(name), CultureInfo.InvariantCulture) : 0;
 
-        protected void SetInt(string name, int value)
+        protected internal void SetInt(string name, int value)
         {
             SetString(name, value.ToString(CultureInfo.InvariantCulture));
         }
 
-        protected bool GetBool(string name) => GetString(name) == "true";
+        protected internal bool GetBool(string name) => GetString(name) == "true";
 
-        protected void SetBool(string name, bool value)
+        protected internal void SetBool(string name, bool value)
         {
             SetString(name, value ? "true" : "false");
         }
 
-        protected T GetRecord<T>(string name) where T : VRecord, new()
+        protected internal T GetRecord<T>(string name) where T : VRecord, new()
         {
             T record = new T();
             record.SetXml(mData.Element(name));
             return record;
         }
 
-        protected void SetRecord(string name, VRecord record)
+        protected internal void SetRecord(string name, VRecord record)
         {
             mData.Element(name)?.Remove();
             if (record != null)
@@ -90,10 +90,10 @@ namespace BaseWrapper
             }
         }
 
-        protected List<T> GetRecords<T>(string name) where T : VRecord, new() =>
+        protected internal List<T> GetRecords<T>(string name) where T : VRecord, new() =>
             mData.Elements(name).Select(e => { T record = new T(); record.SetXml(e); return record; }).ToList();
 
-        protected void SetRecords<T>(string name, IEnumerable<T> records) where T : VRecord
+        protected internal void SetRecords<T>(string name, IEnumerable<T> records) where T : VRecord
         {
             mData.Elements(name).Remove();
             foreach (T record in records ?? Enumerable.Empty<T>())

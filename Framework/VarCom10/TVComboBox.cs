@@ -16,11 +16,15 @@ namespace VarCom10
             get => mVItems;
             set
             {
-                mVItems = value;
-                Items.Clear();
-                if (value != null)
+                // The same list again brings only the strings added to it; the selection stays.
+                if (value == null || value != mVItems || Items.Count > value.Count)
                 {
-                    Items.AddRange(value.Strings.ToArray());
+                    Items.Clear();
+                }
+                mVItems = value;
+                for (int i = Items.Count; i < (value?.Count ?? 0); i++)
+                {
+                    Items.Add(value.Strings[i]);
                 }
             }
         }

@@ -41,6 +41,11 @@ namespace VarCom10
 
         public bool IsChanged() => mChanged;
 
+        protected void ClearChanged()
+        {
+            mChanged = false;
+        }
+
         public virtual bool IsEmpty() => Text.Trim().Length == 0;
 
         protected override void OnTextChanged(EventArgs e)

@@ -22,6 +22,7 @@ namespace VarCom10
         public TVEditPanel()
         {
             mButton = new Button { Dock = DockStyle.Right, Width = 21, Text = "...", TabStop = false };
+            Size = new Size(100, 21);
             EditControl = new TVEdit { Dock = DockStyle.Fill };
             Controls.Add(EditControl);
             Controls.Add(mButton);

@@ -22,6 +22,11 @@ namespace VarCom10
         private Func<object, string[]> mColumns;
         private object mSelected;
 
+        /// <summary>
+        /// Whether OK without a pick selects nothing (rather than keeping the dialog open).
+        /// </summary>
+        protected bool AllowNoPick { get; set; }
+
         public TVSearchForm(string title, params string[] headers)
         {
             ClientSize = new Size(484, 345);
@@ -70,7 +75,7 @@ namespace VarCom10
             }
             SearchEdit.Text = text;
             Fill();
-            return ShowDialog() == DialogResult.OK && mSelected != null ? DialogResult.OK : DialogResult.Cancel;
+            return ShowDialog() == DialogResult.OK && (mSelected != null || AllowNoPick) ? DialogResult.OK : DialogResult.Cancel;
         }
 
         private void Fill()
@@ -95,9 +100,9 @@ namespace VarCom10
 
         private void Pick()
         {
-            if (ResultListView.SelectedItems.Count > 0)
+            mSelected = ResultListView.SelectedItems.Count > 0 ? ResultListView.SelectedItems[0].Tag : null;
+            if (mSelected != null || AllowNoPick)
             {
-                mSelected = ResultListView.SelectedItems[0].Tag;
                 DialogResult = DialogResult.OK;
             }
         }

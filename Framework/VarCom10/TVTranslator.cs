@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -12,6 +13,16 @@ namespace VarCom10
         public TVTranslator()
         {
             Visible = false;
+        }
+
+        private readonly Dictionary<string, VStringList> mLists = new Dictionary<string, VStringList>();
+
+        /// <summary>
+        /// Keeps a string list under its key, to be translated with the texts.
+        /// </summary>
+        public void Register(VStringList list, string key)
+        {
+            mLists[key] = list;
         }
 
         public string DifferentParent { get; set; }

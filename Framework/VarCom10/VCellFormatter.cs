@@ -19,5 +19,10 @@ namespace VarCom10
         }
 
         public virtual string Format(object value, VStateGrid grid) => value?.ToString() ?? "";
+
+        /// <summary>
+        /// The value of a text the user typed into a cell, cut to the maximum length.
+        /// </summary>
+        public virtual object Parse(string text) => mMaxLength > 0 && text.Length > mMaxLength ? text.Substring(0, mMaxLength) : text;
     }
 }

@@ -10,5 +10,7 @@ namespace VarCom10
     {
         public override string Format(object value, VStateGrid grid) =>
             value is VDate date ? ((date.IsMaxDate() || date.IsMinDate()) && !grid.ShowMaxMinDate ? "" : date.ToString()) : "";
+
+        public override object Parse(string text) => VDate.TryParse(text, out VDate date) ? date : null;
     }
 }

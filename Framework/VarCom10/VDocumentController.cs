@@ -19,6 +19,7 @@ namespace VarCom10
         private List<Company> mCompanies;
         private TVCompanyComboBox mCompanyComboBox;
         private int mCompanyIndex;
+        private readonly Dictionary<string, object> mStringLists = new Dictionary<string, object>();
 
         public VDocumentController(TVDocument document)
         {
@@ -49,6 +50,19 @@ namespace VarCom10
             mDocument.SetActivePageIndex(state.GetPageIndex());
             state.Initialize();
             UpdateActions();
+        }
+
+        /// <summary>
+        /// A string list the document's states share, by the name of its class (in
+        /// FrameworkStringLists); made on the first request.
+        /// </summary>
+        public object GetStringList(ref string name)
+        {
+            if (!mStringLists.TryGetValue(name, out object list))
+            {
+                mStringLists[name] = list = Activator.CreateInstance(typeof(VDocumentController).Assembly.GetType("FrameworkStringLists." + name, true));
+            }
+            return list;
         }
 
         public void BeginUpdate()

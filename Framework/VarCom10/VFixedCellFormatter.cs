@@ -17,5 +17,8 @@ namespace VarCom10
 
         public override string Format(object value, VStateGrid grid) =>
             value is VFixed number && (number.GetValue() != 0 || grid.ShowZero) ? number.ToString(mDecimalPlaces, true) : "";
+
+        public override object Parse(string text) =>
+            new VFixed(decimal.TryParse(text, System.Globalization.NumberStyles.Number, VDate.Culture, out decimal value) ? value : 0m);
     }
 }

@@ -27,6 +27,8 @@ namespace VarCom10
 
         public TBo GetPos(int row) => mBos[row];
 
+        public override VBusinessObject GetSelectedBusinessObject() => GetSelected();
+
         public void SetSelectedBo(TBo bo)
         {
             int row = mBos == null ? -1 : mBos.IndexOf(bo);

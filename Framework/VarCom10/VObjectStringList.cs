@@ -6,7 +6,7 @@ namespace VarCom10
     /// <summary>
     /// The display strings of business objects, in combo order, with the object behind each.
     /// </summary>
-    public class VObjectStringList<T> : TTntStringList where T : VBusinessObject
+    public class VObjectStringList<T> : VStringList where T : VBusinessObject
     {
         private readonly List<T> mObjects = new List<T>();
 
@@ -21,6 +21,6 @@ namespace VarCom10
         /// <summary>
         /// The index of the object with the object id, or -1.
         /// </summary>
-        public int GetIndex(string objectId) => mObjects.FindIndex(item => item != null && item.GetObjectID() == objectId);
+        public int GetIndexByObjectId(string objectId) => mObjects.FindIndex(item => item != null && item.GetObjectID() == objectId);
     }
 }

@@ -111,6 +111,11 @@ namespace VarCom10
             mDocumentController.ShowException(e);
         }
 
+        public virtual void GeneralExceptionHandler(VException e)
+        {
+            mDocumentController.ShowException(e);
+        }
+
         public virtual void CreateExceptionHandler(VException e)
         {
             mDocumentController.ShowException(e);
@@ -152,6 +157,11 @@ namespace VarCom10
         public virtual bool IsPrintable() => false;
 
         public virtual bool IsValid() => false;
+
+        /// <summary>
+        /// The business object the state has selected, or null.
+        /// </summary>
+        public virtual VBusinessObject GetSelectedBusinessObject() => null;
 
         public virtual bool IsCompanySelectable() => false;
 

@@ -48,6 +48,16 @@ namespace VarCom10
 
         public bool VRowSelection { get; set; }
 
+        /// <summary>
+        /// For a grid without a list state (a grid of a detail page): which cells can be edited,
+        /// how a cell is formatted and shown.
+        /// </summary>
+        public Func<int, int, bool> IsCellEditable { get; set; }
+
+        public Func<int, int, VCellFormatter> GetFormatter { get; set; }
+
+        public VGetFormatEventHandler GetFormat { get; set; }
+
         public void SetState(VState state)
         {
             mState = state as IGridState;
@@ -80,12 +90,12 @@ namespace VarCom10
             DataGridViewCell cell = this[col, row];
             cell.Tag = value;
             cell.Value = Format(col, row, value);
-            cell.ReadOnly = mState == null || !mState.GridIsCellEditable(col, row);
+            cell.ReadOnly = !(mState?.GridIsCellEditable(col, row) ?? IsCellEditable?.Invoke(col, row) ?? false);
         }
 
         private string Format(int col, int row, object value)
         {
-            VCellFormatter formatter = mState?.GridGetCellFormatter(col, row);
+            VCellFormatter formatter = FormatterAt(col, row);
             if (formatter != null)
             {
                 return formatter.Format(value, this);
@@ -103,7 +113,86 @@ namespace VarCom10
             }
         }
 
+        /// <summary>
+        /// The value of a cell's text, as the cell's formatter reads it.
+        /// </summary>
+        public object ParseCellValue(int col, int row, string text)
+        {
+            VCellFormatter formatter = FormatterAt(col, row);
+            return formatter == null ? text : formatter.Parse(text);
+        }
+
+        private VCellFormatter FormatterAt(int col, int row) =>
+            mState != null ? mState.GridGetCellFormatter(col, row) : GetFormatter?.Invoke(col, row) ?? FormatterOf(col, row);
+
+        /// <summary>
+        /// The formatter that the grid's GetFormat asks for: a date, a time or a number.
+        /// </summary>
+        private VCellFormatter FormatterOf(int col, int row)
+        {
+            VFormatType format = VFormatType.CTY_STRING;
+            int decimalPlaces = 0;
+            GetFormat?.Invoke(col, row, ref format, ref decimalPlaces);
+            switch (format)
+            {
+                case VFormatType.CTY_DATE:
+                case VFormatType.CTY_DATETIME:
+                    return new VDateCellFormatter();
+                case VFormatType.CTY_NUMERIC:
+                    VFixedCellFormatter number = new VFixedCellFormatter();
+                    number.SetDecimalPlaces(decimalPlaces);
+                    return number;
+                default:
+                    return null;
+            }
+        }
+
         public object GetCellValue(int col, int row) => this[col, row].Tag;
+
+        /// <summary>
+        /// Adds an empty row at the end.
+        /// </summary>
+        public void AppendRow()
+        {
+            Silently(() => Rows.Add());
+        }
+
+        public void RemoveRow(int row)
+        {
+            Silently(() => Rows.RemoveAt(row));
+        }
+
+        /// <summary>
+        /// Leaves one empty row.
+        /// </summary>
+        public void Empty()
+        {
+            SetRowCount(1);
+        }
+
+        public int GetSelectedRowIndex() => CurrentCell?.RowIndex ?? -1;
+
+        public void SelectCellAt(int col, int row)
+        {
+            Silently(() => CurrentCell = this[col, row]);
+        }
+
+        /// <summary>
+        /// The grid neither sorts nor moves columns, so a cell's place is its data's place.
+        /// </summary>
+        public int CellToDataRowIndex(int row) => row;
+
+        public int CellToDataColumnIndex(int col) => col;
+
+        public void Repaint(int col)
+        {
+            InvalidateColumn(col);
+        }
+
+        public void EndUpdate()
+        {
+            Refresh();
+        }
 
         public VDate GetCellValueAsVDate(int col, int row) => GetCellValue(col, row) as VDate;
 
@@ -142,8 +231,19 @@ namespace VarCom10
         /// </summary>
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
-            e.Cancel = mState == null || !mState.GridIsCellEditable(e.ColumnIndex, e.RowIndex);
+            e.Cancel = !(mState?.GridIsCellEditable(e.ColumnIndex, e.RowIndex) ?? IsCellEditable?.Invoke(e.ColumnIndex, e.RowIndex) ?? false);
             base.OnCellBeginEdit(e);
+        }
+
+        /// <summary>
+        /// What the user typed becomes the cell's value, through the cell's formatter.
+        /// </summary>
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell cell = this[e.ColumnIndex, e.RowIndex];
+            cell.Tag = ParseCellValue(e.ColumnIndex, e.RowIndex, cell.Value as string ?? "");
+            cell.Value = Format(e.ColumnIndex, e.RowIndex, cell.Tag);
+            base.OnCellEndEdit(e);
         }
 
         protected override void OnCurrentCellChanged(EventArgs e)

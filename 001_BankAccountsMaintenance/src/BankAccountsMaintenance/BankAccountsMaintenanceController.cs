@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using BaseWrapper;
-using BasicCostingWrapper;
 using PersonalAccWrapper;
 using NomledgerWrapper;
 using NomledgerHelpers;
@@ -10,8 +9,8 @@ namespace BankAccountsMaintenance
     #region CONTROLLER
 
     /// <summary>
-    /// Lets the shared state machinery hand detail states to this bank account list frame, which is
-    /// kept typed so its SetState can be reached.
+    /// The document controller of the bank account window; the window wires each frame to its
+    /// state.
     /// </summary>
     public class BankAccountsMaintenanceController : StateController
     {    
@@ -19,7 +18,7 @@ namespace BankAccountsMaintenance
         /// <summary>
         /// Constructor
         /// </summary>
-        public BankAccountsMaintenanceController(TVBankAccountsMaintenanceListFrame frame): 
+        public BankAccountsMaintenanceController(TVBankAccountsMaintenanceForm frame): 
 			base(frame)
         {
             mFrame = frame; 
@@ -27,20 +26,9 @@ namespace BankAccountsMaintenance
         #endregion
         
         #region PROPERTIES
-        protected TVBankAccountsMaintenanceListFrame mFrame;
+        protected TVBankAccountsMaintenanceForm mFrame;
         #endregion
         
-        #region METHODS
-        /// <summary>
-        /// The frame decides how the detail state is shown; passing null clears it, as the list
-        /// state does on dispose.
-        /// </summary>
-        public override void SetDetailState(GeneralBaseChildState state)
-        {
-            mFrame.SetState(state);
-        }
-
-        #endregion
     }
     #endregion
 }

@@ -25,6 +25,32 @@ namespace BankAccountsMaintenance
         private BankAccountsMaintenanceController mController;
         
         private VAccountingStateHelper mStateHelper;
+
+        /// <summary>
+        /// The grid's columns.
+        /// </summary>
+        public enum Cols
+        {
+            eCode,
+            eShortName,
+            eNominalAccount,
+            eCurrency,
+            eCountryLocalizedName,
+            eSortingCode,
+            eAccountNumber,
+            eBic,
+            eOtherRef
+        }
+        #endregion
+
+        #region CONSTRUCTORS
+        public BankAccountsMaintenanceListState(TVBankAccountsMaintenanceListFrame frame, BankAccountsMaintenanceController controller)
+            : base(controller, frame.Grid)
+        {
+            mFrame = frame;
+            mController = controller;
+            mStateHelper = new VAccountingStateHelper();
+        }
         #endregion
         
         #region DESTRUCTOR      
@@ -145,13 +171,13 @@ namespace BankAccountsMaintenance
 				// Giro and deposit accounts share one setting shape, so bank, sorting code,
 				// account number, SWIFT and reference come from whichever setting matches the
 				// type.
-				if((type == BankAccountTypeEnum.GIRO) || (type == BankAccountTypeEnum.DEPOSIT_BANK))
+				if((type == BankAccountTypeEnum.BANK) || (type == BankAccountTypeEnum.DEPOSIT))
 				{
 					SpecificGiroAndDepositSetting setting = new SpecificGiroAndDepositSetting();
 					
-					if(type == BankAccountTypeEnum.GIRO)
+					if(type == BankAccountTypeEnum.BANK)
 						setting = new SpecificGiroAndDepositSetting(b.GiroSetting);
-					else if(type == BankAccountTypeEnum.DEPOSIT_BANK)
+					else if(type == BankAccountTypeEnum.DEPOSIT)
 						setting = new SpecificGiroAndDepositSetting(b.DepositSetting);
 					
 					// BANK
@@ -181,10 +207,10 @@ namespace BankAccountsMaintenance
 					
 					mGrid.SetCellValue((int)Cols.eOtherRef, mPos, bank.OtherReference);
 				}
-				else if(type == BankAccountTypeEnum.EUROPEAN_BANK)
+				else if(type == BankAccountTypeEnum.CREDIT)
 				{
-					// European bank accounts show only their currency; the other bank columns stay
-					// as they are.
+					// Credit accounts show only their currency; the other bank columns stay as they
+					// are.
 					mGrid.SetCellValue((int)Cols.eCurrency, mPos, b.Currency.Code);
 				}
 				else if(type == BankAccountTypeEnum.CASH)

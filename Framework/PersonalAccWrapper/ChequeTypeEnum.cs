@@ -1,0 +1,11 @@
+namespace PersonalAccWrapper
+{
+    /// <summary>
+    /// The kinds of cheques.
+    /// </summary>
+    public enum ChequeTypeEnum
+    {
+        CROSSED,
+        CASH
+    }
+}
