@@ -158,6 +158,17 @@ namespace Tests
         }
 
         /// <summary>
+        /// The user clicks the check box into the state (a click toggles it).
+        /// </summary>
+        public static void Check(CheckBox box, bool state)
+        {
+            if (box.Checked != state)
+            {
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+            }
+        }
+
+        /// <summary>
         /// The field loses the focus.
         /// </summary>
         public static void Leave(Control field)

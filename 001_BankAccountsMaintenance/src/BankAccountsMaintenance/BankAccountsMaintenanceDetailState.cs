@@ -107,7 +107,7 @@ namespace BankAccountsMaintenance
                 mFrame.CodeEdit.Text = mShadowBo.Code;
                 mFrame.ShortNameEdit.Text = mShadowBo.ShortName;
                 mFrame.NCodeOfBankAccountEdit.Text = mShadowBo.NominalAccount.GetCode().ToString();
-                mFrame.NCodeOfBankAccountStaticText.Caption = mShadowBo.NominalAccount.GetShortname().ToString();
+                ShowNominalAccountName();
                 mFrame.LanguageComboBox.SelectedIndex = mDefaultLanguages.GetIndex(mShadowBo.Language);
                 mFrame.StreetEdit.Text = mShadowBo.Street;
                 mFrame.ZipCodeEdit.Text = mShadowBo.ZipCode;
@@ -146,6 +146,14 @@ namespace BankAccountsMaintenance
                 BankStatementTransferFormatChanged();
             }
             InternalAccountTypeChanged();
+        }
+
+        /// <summary>
+        /// The name of the nominal account beside its code.
+        /// </summary>
+        public void ShowNominalAccountName()
+        {
+            mFrame.NCodeOfBankAccountStaticText.Caption = mShadowBo.NominalAccount.GetShortname().ToString();
         }
 
         /// <summary>

@@ -459,7 +459,11 @@ namespace BankAccountsMaintenance
             BackupDirEditPanel.OnButtonClick += sender => mState?.BackupDirEditPanelButtonClick();
             EMailEditPanel.OnButtonClick += sender => mState?.DisplayEmailInBrowser(EMailEditPanel.Text);
 
-            Picker(NCodeOfBankAccountEdit, (state, forced) => state.GetBankOrCashAccount(forced));
+            Picker(NCodeOfBankAccountEdit, (state, forced) =>
+            {
+                state.GetBankOrCashAccount(forced);
+                state.ShowNominalAccountName();
+            });
             Picker(BankChargesEdit, (state, forced) => state.GetBankChargesAccount(forced));
             Picker(InterestOnLongTermLoansEdit, (state, forced) => state.GetInterestOnLongTermLoansAccount(forced));
             Picker(InterestOnOverdrawEdit, (state, forced) => state.GetInterestOnOverdrawAccount(forced));
