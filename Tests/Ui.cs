@@ -105,21 +105,23 @@ namespace Tests
                 sSeen.Add(form);
                 string text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) as string;
                 Shown.Add(text ?? form.Text);
-                try
+                Action<Form> answer = sAnswers.Count > 0 ? sAnswers.Dequeue() : null;
+                // The answer runs after this tick, so a dialog it opens in turn is answered too.
+                form.BeginInvoke((MethodInvoker)(() =>
                 {
-                    if (sAnswers.Count > 0)
+                    try
                     {
-                        sAnswers.Dequeue()(form);
+                        answer?.Invoke(form);
                     }
-                }
-                catch (Exception e)
-                {
-                    sAnswerFailure = sAnswerFailure ?? e;
-                }
-                if (form.DialogResult == DialogResult.None)
-                {
-                    form.DialogResult = DialogResult.Cancel;
-                }
+                    catch (Exception e)
+                    {
+                        sAnswerFailure = sAnswerFailure ?? e;
+                    }
+                    if (form.Visible && form.DialogResult == DialogResult.None)
+                    {
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                }));
             }
         }
 
@@ -158,6 +160,28 @@ namespace Tests
         }
 
         /// <summary>
+        /// The next dialog is a folder or file dialog, answered with the path (as if the user had
+        /// chosen it there).
+        /// </summary>
+        public static void AnswerPath(string path)
+        {
+            Answer(form =>
+            {
+                object dialog = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                if (dialog is FileDialog file)
+                {
+                    file.FileName = path;
+                    typeof(FileDialog).GetField("disable_form_closed_event", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(file, true);
+                }
+                else
+                {
+                    ((FolderBrowserDialog)dialog).SelectedPath = path;
+                }
+                form.DialogResult = DialogResult.OK;
+            });
+        }
+
+        /// <summary>
         /// The user clicks the check box into the state (a click toggles it).
         /// </summary>
         public static void Check(CheckBox box, bool state)
@@ -166,6 +190,15 @@ namespace Tests
             {
                 typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
             }
+        }
+
+        /// <summary>
+        /// The user ends editing a grid cell with the text.
+        /// </summary>
+        public static void EditCell(DataGridView grid, int col, int row, string text)
+        {
+            grid[col, row].Value = text;
+            typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(col, row) });
         }
 
         /// <summary>

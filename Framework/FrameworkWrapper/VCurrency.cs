@@ -6,8 +6,8 @@ using Stubs;
 namespace FrameworkWrapper
 {
     /// <summary>
-    /// A currency: its code and the decimal places of its amounts (negative: places to round to
-    /// before the decimal point are given as a negative number of places after it).
+    /// A currency: its code and the decimal places of its amounts, given negated (-2: two places
+    /// after the decimal point), as the states read them.
     /// </summary>
     public class VCurrency : VBusinessObject
     {
