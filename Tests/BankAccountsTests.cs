@@ -88,6 +88,22 @@ namespace Tests
         }
 
         [Fact]
+        public void TheProtocolListsTheChangesOfTheSelectedAccount()
+        {
+            Ui.Run(() =>
+            {
+                BankAccount account = Stored("BK01");
+                account.ShortName = "Hausbank Mitte";
+                account.Commit(new CompanyShort(Company.GetCompanies()[0]));
+                TVBankAccountsMaintenanceForm form = Open();
+                form.ProtocolAction.DoExecute(null);
+                Assert.Equal(2, form.VPageControlWithoutTabs1.ActivePageIndex);
+                Assert.Equal(new[] { "changed" }, form.VProtocolPanel1.Grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value));
+                Assert.Equal(System.Environment.UserName, form.VProtocolPanel1.Grid[1, 0].Value);
+            });
+        }
+
+        [Fact]
         public void WithoutAnyCompanyTheListIsDisabled()
         {
             Ui.Run(() =>
