@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using BankAccountsMaintenance;
-using FrameworkWrapper;
 using PersonalAccWrapper;
 using Stubs;
 using Xunit;
@@ -16,17 +15,11 @@ namespace Tests
     /// </summary>
     public class BankAccountDetailTests
     {
-        private static TVBankAccountsMaintenanceForm Open() => Ui.Open<TVBankAccountsMaintenanceForm>("Bank-/Kassenkonten");
+        private static TVBankAccountsMaintenanceForm Open() => BankAccountsTests.Open();
 
-        private static TVBankAccountsMaintenanceDetailFrame Detail(TVBankAccountsMaintenanceForm form, int row = 0)
-        {
-            form.VBankAccountsMaintenanceListFrame1.Grid.CurrentCell = form.VBankAccountsMaintenanceListFrame1.Grid[0, row];
-            Ui.Click(form.DetailToolButton);
-            return form.VBankAccountsMaintenanceDetailFrame1;
-        }
+        private static TVBankAccountsMaintenanceDetailFrame Detail(TVBankAccountsMaintenanceForm form, int row = 0) => BankAccountsTests.Detail(form, row);
 
-        private static BankAccount Stored(string code) =>
-            BankAccount.GetAllBankAccounts(new CompanyShort(Company.GetCompanies()[0])).Single(a => a.Code == code);
+        private static BankAccount Stored(string code) => BankAccountsTests.Stored(code);
 
         private static void Country(TVBankAccountsMaintenanceDetailFrame detail, string name)
         {

@@ -10,7 +10,7 @@ namespace Tests
 {
     public class BankAccountsTests
     {
-        private static TVBankAccountsMaintenanceForm Open() => Ui.Open<TVBankAccountsMaintenanceForm>("Bank-/Kassenkonten");
+        internal static TVBankAccountsMaintenanceForm Open() => Ui.Open<TVBankAccountsMaintenanceForm>("Bank-/Kassenkonten");
 
         private static string[] Row(DataGridView grid, int row) =>
             Enumerable.Range(0, grid.ColumnCount).Select(col => (string)grid[col, row].Value).ToArray();
@@ -18,7 +18,7 @@ namespace Tests
         private static string[] Codes(DataGridView grid) =>
             Enumerable.Range(0, grid.RowCount).Select(row => (string)grid[0, row].Value).ToArray();
 
-        private static BankAccount Stored(string code, string company = "C1") =>
+        internal static BankAccount Stored(string code, string company = "C1") =>
             BankAccount.GetAllBankAccounts(new CompanyShort(Company.GetCompanies().Single(c => c.ObjectID == company))).SingleOrDefault(a => a.Code == code);
 
         [Fact]
@@ -117,7 +117,7 @@ namespace Tests
             });
         }
     
-        private static TVBankAccountsMaintenanceDetailFrame Detail(TVBankAccountsMaintenanceForm form, int row = 0)
+        internal static TVBankAccountsMaintenanceDetailFrame Detail(TVBankAccountsMaintenanceForm form, int row = 0)
         {
             form.VBankAccountsMaintenanceListFrame1.Grid.CurrentCell = form.VBankAccountsMaintenanceListFrame1.Grid[0, row];
             Ui.Click(form.DetailToolButton);
