@@ -21,6 +21,8 @@ namespace Tests
 
         private static BankAccount Stored(string code) => BankAccountsTests.Stored(code);
 
+        private static string Temp(string name) => Path.Combine(Path.GetTempPath(), name);
+
         private static void Country(TVBankAccountsMaintenanceDetailFrame detail, string name)
         {
             detail.BankCountryComboBox.SelectedIndex = detail.BankCountryComboBox.Items.IndexOf(name);
@@ -188,17 +190,17 @@ namespace Tests
                 detail.PaymentExportFormatsComboBox.SelectedIndex = 1;
                 Assert.Equal("Bankleitzahl", detail.BankCodeNumberLabel.Text);
                 detail.PageControl1.SelectedTab = detail.PaymentsTabSheet;
-                Ui.AnswerPath("/tmp/export");
+                Ui.AnswerPath(Temp("export"));
                 detail.ExportPathEditPanel.Controls.OfType<Button>().Single().PerformClick();
-                Assert.Equal("/tmp/export", detail.ExportPathEditPanel.Text);
+                Assert.Equal(Temp("export"), detail.ExportPathEditPanel.Text);
 
                 Assert.False(detail.TransferFileNamePanel.Enabled);
                 detail.BankStatementTransferFormatVComboBox.SelectedIndex = detail.BankStatementTransferFormatVComboBox.Items.IndexOf("ASCII");
                 Assert.True(detail.AsciiTransferFormatVComboBox.Enabled);
                 detail.AsciiTransferFormatVComboBox.SelectedIndex = 2;
-                Ui.AnswerPath("/tmp/auszug.sta");
+                Ui.AnswerPath(Temp("auszug.sta"));
                 detail.TransferFileNamePanel.Controls.OfType<Button>().Single().PerformClick();
-                Ui.AnswerPath("/tmp/backup");
+                Ui.AnswerPath(Temp("backup"));
                 detail.BackupDirEditPanel.Controls.OfType<Button>().Single().PerformClick();
                 detail.TransactionDateVComboBox.SelectedIndex = 1;
                 detail.ChequeXMLFileComboBox.SelectedIndex = 1;
@@ -210,11 +212,11 @@ namespace Tests
 
                 BankAccount saved = Stored("BK01");
                 Assert.Equal("PE1", saved.PaymentExportFormat);
-                Assert.Equal("/tmp/export", saved.PaymentExportPath);
+                Assert.Equal(Temp("export"), saved.PaymentExportPath);
                 Assert.Equal(BankStatementTransferFormatTypeEnum.BSTFRT_ASCII, saved.BankStatementTransferFormat);
                 Assert.Equal("CSV Sparkasse", saved.AsciiTransferFormat);
-                Assert.Equal("/tmp/auszug.sta", saved.TransferFileName);
-                Assert.Equal("/tmp/backup", saved.BackupDir);
+                Assert.Equal(Temp("auszug.sta"), saved.TransferFileName);
+                Assert.Equal(Temp("backup"), saved.BackupDir);
                 Assert.Equal(TransactionDateTypeEnum.VALUE_DATE, saved.TransactionDate);
                 Assert.Equal("ChequeDE.jrxml", saved.ChequeXMLFile);
                 Assert.Equal("BillOfExchangeFileExporter", saved.BillOfExchangeLayout);
@@ -223,7 +225,7 @@ namespace Tests
 
                 Ui.Click(form.DownToolButton);
                 Ui.Click(form.UpToolButton);
-                Assert.Equal("/tmp/auszug.sta", detail.TransferFileNamePanel.Text);
+                Assert.Equal(Temp("auszug.sta"), detail.TransferFileNamePanel.Text);
                 Assert.Equal("CSV Sparkasse", detail.AsciiTransferFormatVComboBox.Text);
                 Assert.Equal("ChequeDE.jrxml", detail.ChequeXMLFileComboBox.Text);
                 Assert.Equal("BE Bankeingang", detail.ReceiptsDocumentTypeComboBox.Text);
