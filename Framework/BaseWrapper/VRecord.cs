@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -64,6 +65,9 @@ namespace BaseWrapper
         {
             SetString(name, value.ToString(CultureInfo.InvariantCulture));
         }
+
+        protected internal T GetEnum<T>(string name, T fallback) where T : struct =>
+            Has(name) ? (T)Enum.Parse(typeof(T), GetString(name)) : fallback;
 
         protected internal bool GetBool(string name) => GetString(name) == "true";
 

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
@@ -76,7 +75,7 @@ namespace PersonalAccWrapper
 
         public BankAccountTypeEnum AccountType
         {
-            get => mData.Has("AccountType") ? (BankAccountTypeEnum)Enum.Parse(typeof(BankAccountTypeEnum), mData.GetString("AccountType")) : BankAccountTypeEnum.BANK;
+            get => mData.GetEnum("AccountType", BankAccountTypeEnum.BANK);
             set => mData.SetString("AccountType", value.ToString());
         }
 
@@ -305,25 +304,25 @@ namespace PersonalAccWrapper
 
         public BankStatementTransferFormatTypeEnum BankStatementTransferFormat
         {
-            get => mData.Has("BankStatementTransferFormat") ? (BankStatementTransferFormatTypeEnum)Enum.Parse(typeof(BankStatementTransferFormatTypeEnum), mData.GetString("BankStatementTransferFormat")) : BankStatementTransferFormatTypeEnum.BSTFRT_NONE;
+            get => mData.GetEnum("BankStatementTransferFormat", BankStatementTransferFormatTypeEnum.BSTFRT_NONE);
             set => mData.SetString("BankStatementTransferFormat", value.ToString());
         }
 
         public TransactionDateTypeEnum TransactionDate
         {
-            get => mData.Has("TransactionDate") ? (TransactionDateTypeEnum)Enum.Parse(typeof(TransactionDateTypeEnum), mData.GetString("TransactionDate")) : TransactionDateTypeEnum.BOOKING_DATE;
+            get => mData.GetEnum("TransactionDate", TransactionDateTypeEnum.BOOKING_DATE);
             set => mData.SetString("TransactionDate", value.ToString());
         }
 
         public ChequeTypeEnum ChequeType
         {
-            get => mData.Has("ChequeType") ? (ChequeTypeEnum)Enum.Parse(typeof(ChequeTypeEnum), mData.GetString("ChequeType")) : ChequeTypeEnum.CROSSED;
+            get => mData.GetEnum("ChequeType", ChequeTypeEnum.CROSSED);
             set => mData.SetString("ChequeType", value.ToString());
         }
 
         public MaturityTypeEnum Maturity
         {
-            get => mData.Has("Maturity") ? (MaturityTypeEnum)Enum.Parse(typeof(MaturityTypeEnum), mData.GetString("Maturity")) : MaturityTypeEnum.ON_SIGHT;
+            get => mData.GetEnum("Maturity", MaturityTypeEnum.ON_SIGHT);
             set => mData.SetString("Maturity", value.ToString());
         }
     }

@@ -1,4 +1,3 @@
-using System;
 using BaseWrapper;
 
 namespace PersonnelWrapper
@@ -13,7 +12,7 @@ namespace PersonnelWrapper
         public void SetOidDEUVSender(string value) => SetString("OidDEUVSender", value);
 
         public TypeOfHealthFundEnum GetTypeOfHealthFund() =>
-            Has("TypeOfHealthFund") ? (TypeOfHealthFundEnum)Enum.Parse(typeof(TypeOfHealthFundEnum), GetString("TypeOfHealthFund")) : TypeOfHealthFundEnum.VPERSONNEL_TYPEOFHEALTHFUND_ENUM_ALL;
+            GetEnum("TypeOfHealthFund", TypeOfHealthFundEnum.VPERSONNEL_TYPEOFHEALTHFUND_ENUM_ALL);
 
         public void SetTypeOfHealthFund(TypeOfHealthFundEnum value) => SetString("TypeOfHealthFund", value.ToString());
     }
