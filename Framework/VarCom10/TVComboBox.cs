@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -50,5 +51,14 @@ namespace VarCom10
         public Color RequiredColor { get; set; }
 
         public bool IsEmpty() => SelectedIndex < 0 || string.IsNullOrWhiteSpace(Text);
+
+        /// <summary>
+        /// Mono draws no text in the drop-down list when its items are lower than the font's line.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            ItemHeight = Math.Max(ItemHeight, Font.Height + 2);
+            base.OnHandleCreated(e);
+        }
     }
 }
