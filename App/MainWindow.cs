@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Burkovsky.Controls;
 using VarCom10;
@@ -22,17 +23,17 @@ namespace App
             Text = "Stammdaten";
             IsMdiContainer = true;
             ClientSize = new Size(1000, 700);
-            AddAction("SaveAction", c => c.Save());
-            AddAction("BackAction", c => c.PreviousPage());
-            AddAction("DetailAction", c => c.NextPage());
-            AddAction("NewAction", c => c.Create());
-            AddAction("DeleteAction", c => c.Delete());
-            AddAction("PrintAction", c => c.Print());
-            AddAction("FirstAction", c => c.First());
-            AddAction("PreviousAction", c => c.Previous());
-            AddAction("NextAction", c => c.Next());
-            AddAction("LastAction", c => c.Last());
-            AddAction("ReloadAction", c => c.Reload());
+            AddAction("SaveAction", "Speichern", c => c.Save());
+            AddAction("BackAction", "Zurück", c => c.PreviousPage());
+            AddAction("DetailAction", "Detail", c => c.NextPage());
+            AddAction("NewAction", "Neu", c => c.Create());
+            AddAction("DeleteAction", "Löschen", c => c.Delete());
+            AddAction("PrintAction", "Drucken", c => c.Print());
+            AddAction("FirstAction", "Erster", c => c.First());
+            AddAction("PreviousAction", "Vorheriger", c => c.Previous());
+            AddAction("NextAction", "Nächster", c => c.Next());
+            AddAction("LastAction", "Letzter", c => c.Last());
+            AddAction("ReloadAction", "Aktualisieren", c => c.Reload());
             AddDocument<BankAccountsMaintenance.TVBankAccountsMaintenanceForm>("Bank-/Kassenkonten");
             AddDocument<VDEUVRecipient.TVDEUVRecipientForm>("DEÜV-Empfänger");
             AddDocument<VLumpSumExpense.TVLumpSumExpenseForm>("Kostenpauschale");
@@ -40,22 +41,36 @@ namespace App
             MainMenuStrip = MainMenu;
             Controls.Add(ActionList);
             Controls.Add(MainMenu);
-            MdiChildActivate += (sender, e) => UpdateActions();
+            MdiChildActivate += (sender, e) => UpdateActions(ActiveMdiChild);
         }
 
-        private void AddAction(string id, Action<VDocumentController> run)
+        private void AddAction(string id, string text, Action<VDocumentController> run)
         {
-            TTntAction action = new TTntAction { ID = id, Enabled = false };
+            TTntAction action = new TTntAction { ID = id, Text = text, Enabled = false };
             action.Execute += (sender, e) =>
             {
                 TVDocument document = ((sender as ToolStripItem)?.Owner?.FindForm() ?? ActiveMdiChild) as TVDocument;
                 VDocumentController controller = document?.GetDocumentController();
                 if (controller != null)
                 {
+                    LeaveField(document);
                     run(controller);
                 }
             };
             ActionList.Actions.Add(action);
+        }
+
+        /// <summary>
+        /// A tool bar button takes no focus, so the field being edited in the document is left
+        /// first, as tabbing away does, and its exit handler runs before the action.
+        /// </summary>
+        private static void LeaveField(TVDocument document)
+        {
+            Control holder = document.Controls.Cast<Control>().FirstOrDefault(c => c.ContainsFocus);
+            if (holder != null)
+            {
+                document.ActiveControl = holder;
+            }
         }
 
         private void AddDocument<T>(string text) where T : TVDocument, new()
@@ -66,11 +81,13 @@ namespace App
         /// <summary>
         /// Shows the document and initializes it. Its Load makes it a child of this window; it is
         /// one before it is shown too, since Mono cannot close a child that became one while
-        /// loading.
+        /// loading. Mono raises no MdiChildActivate when the user activates a child with the
+        /// mouse, only the child's Activated.
         /// </summary>
         public void OpenDocument(TVDocument document)
         {
             document.MdiParent = this;
+            document.Activated += (sender, e) => UpdateActions(document);
             document.Show();
             document.Initialize();
         }
@@ -78,9 +95,9 @@ namespace App
         /// <summary>
         /// The actions follow the active document; without one they are off.
         /// </summary>
-        private void UpdateActions()
+        private void UpdateActions(Form active)
         {
-            if (ActiveMdiChild is TVDocument document && document.GetDocumentController() != null)
+            if (active is TVDocument document && document.GetDocumentController() != null)
             {
                 document.UpdateVActions();
             }

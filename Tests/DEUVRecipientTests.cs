@@ -93,6 +93,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AFundTypedIntoTheFilterIsLookedUpBeforeTheReload()
+        {
+            Ui.Run(() =>
+            {
+                Recipient("AOK Nord Empfänger", "DS2", TypeOfHealthFundEnum.VPERSONNEL_TYPEOFHEALTHFUND_ENUM_AOK, "HF2", "10800002");
+                TVDEUVRecipientForm form = Open();
+                TVDEUVRecipientListFrame list = form.VDEUVRecipientListFrame1;
+                list.HealthFundVEditPanel.EditControl.Focus();
+                Ui.Type(list.HealthFundVEditPanel.EditControl, "Nord");
+                Ui.Click(form.ReloadToolButton);
+                Assert.Equal("AOK Nord", list.HealthFundVEditPanel.Text);
+                Assert.Equal(new[] { "AOK Nord Empfänger" }, Column(list.Grid, 0));
+            });
+        }
+
+        [Fact]
         public void NewOpensAnEmptyDetailAndPreselectsTheOnlySender()
         {
             Ui.Run(() =>
