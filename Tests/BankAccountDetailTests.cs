@@ -64,6 +64,22 @@ namespace Tests
                 Ui.Click(form.NewButton);
                 Assert.True(form.VBankAccountsMaintenanceDetailFrame1.AWVPanel.Visible);
             });
+            Ui.Run(() =>
+            {
+                // OCRA and the PC code stay when the account opens with another page in front.
+                TVBankAccountsMaintenanceForm form = Open();
+                TVBankAccountsMaintenanceDetailFrame detail = Detail(form);
+                Ui.Check(detail.OCRACheckBox, true);
+                Ui.Click(form.SaveButton);
+                detail.PageControl1.SelectedTab = detail.PaymentsTabSheet;
+                Ui.Click(form.DownToolButton);
+                Ui.Click(form.FirstToolButton);
+                Assert.True(detail.OCRACheckBox.Checked);
+                Ui.Click(form.BackToolButton);
+                form.FirmaComboBox.SelectedIndex = 1;
+                detail.PageControl1.SelectedTab = detail.BankAddressTabSheet;
+                Assert.Equal("80-2-2", Detail(form).PCCodeEdit.Text);
+            });
         }
 
         [Fact]

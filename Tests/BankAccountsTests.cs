@@ -171,10 +171,12 @@ namespace Tests
                 Assert.False(detail.DiverseCheckBox.Visible);
                 detail.AccountTypeComboBox.SelectedIndex = 2;
                 Assert.Equal(new[] { "ChargesTabSheet" }, Tabs(detail));
+                Assert.True(detail.ChargesTabSheet.Visible);
                 Assert.True(detail.DiverseCheckBox.Visible);
                 Assert.True(form.SaveButton.Enabled);
                 detail.AccountTypeComboBox.SelectedIndex = 1;
                 Assert.Contains("OtherNCodesTabSheet", Tabs(detail));
+                Assert.True(detail.PageControl1.SelectedTab.Visible);
                 Assert.Equal("", detail.BankCodeNumberField1.Text);
 
                 // The other company reconciles no banks: its bank accounts book in circulation.

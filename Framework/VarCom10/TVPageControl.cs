@@ -15,6 +15,7 @@ namespace VarCom10
         {
             Remember();
             TabPages.Remove(page);
+            ShowSelected();
         }
 
         public void ShowPage(TabPage page)
@@ -24,7 +25,19 @@ namespace VarCom10
             {
                 int index = mPages.IndexOf(page);
                 TabPages.Insert(TabPages.Cast<TabPage>().Count(shown => mPages.IndexOf(shown) < index), page);
+                ShowSelected();
             }
+        }
+
+        /// <summary>
+        /// Mono keeps SelectedIndex when pages come or go, and does not show the page that moves
+        /// into the selected place: the page there is selected anew, so that it is shown.
+        /// </summary>
+        private void ShowSelected()
+        {
+            int index = System.Math.Min(SelectedIndex, TabCount - 1);
+            SelectedIndex = -1;
+            SelectedIndex = index;
         }
 
         private void Remember()

@@ -3946,8 +3946,7 @@ namespace BankAccountsMaintenance
                 {
                     mFrame.PCCodeLabel.Visible = true;
                     mFrame.PCCodeEdit.Visible = true;
-                    // The field was just made visible, so this branch never runs.
-                    if (!mFrame.PCCodeEdit.Visible)
+                    if (ctry_l.IsNew() || ctry_l.ISOCode != "CH")
                     {
                         mFrame.PCCodeEdit.Text = "";
                     }
@@ -3974,7 +3973,7 @@ namespace BankAccountsMaintenance
                 mFrame.ChequeTypeLabel.Visible = germanBank_l;
                 mFrame.ChequeTypeComboBox.Visible = germanBank_l;
                 // Hiding OCRA also unchecks it, so no hidden setting is saved.
-                if (!mFrame.OCRACheckBox.Visible)
+                if (!germanBank_l)
                 {
                     mFrame.OCRACheckBox.Checked = false;
                 }
