@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using BaseWrapper;
@@ -106,6 +108,31 @@ namespace Tests
                 Assert.Equal("AOK Nord", list.HealthFundVEditPanel.Text);
                 Assert.Equal(new[] { "AOK Nord Empfänger" }, Column(list.Grid, 0));
             });
+        }
+
+        [Fact]
+        public void PrintWritesTheListsRowsToThePrinter()
+        {
+            // The printer stand-in (stubs/printer.sh) writes each print into the folder PDF of the
+            // user's home, after Print has returned.
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            Ui.Run(() => Ui.Click(Open().PrintButton));
+            Assert.Empty(Ui.Shown);
+            string text = "";
+            for (DateTime limit = DateTime.Now.AddSeconds(60); !text.Contains("10800001") && DateTime.Now < limit; Thread.Sleep(500))
+            {
+                foreach (string file in Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").Where(f => File.GetLastWriteTime(f) >= start) : new string[0])
+                {
+                    Process pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "\"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                    text = pdftotext.StandardOutput.ReadToEnd().Replace("\n", "");
+                    pdftotext.WaitForExit();
+                }
+            }
+            foreach (string value in new[] { "DEÜV-Empfänger", "AOK Süd", "Datenannahmestelle", "01.01.2020", "Lohnbüro Zentrale", "10800001" })
+            {
+                Assert.Contains(value, text);
+            }
         }
 
         [Fact]

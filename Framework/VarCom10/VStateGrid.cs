@@ -256,7 +256,8 @@ namespace VarCom10
         }
 
         /// <summary>
-        /// A print of the grid's visible columns, one line per row.
+        /// A print of the grid's visible columns. They share the page width as they share the
+        /// grid's width; a value too long for its column wraps, and its row grows.
         /// </summary>
         public PrintDocument CreatePrintDocument(string title)
         {
@@ -264,14 +265,45 @@ namespace VarCom10
             int next = 0;
             document.PrintPage += (sender, e) =>
             {
-                float y = e.MarginBounds.Top;
-                float line = Font.GetHeight(e.Graphics) + 2;
+                // Mono places text drawn in the printer's unit (1/100 inch) as if it were points;
+                // in points, text and page agree.
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                RectangleF page = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
                 DataGridViewColumn[] columns = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToArray();
-                e.Graphics.DrawString(title + "\n" + string.Join(" | ", columns.Select(c => c.HeaderText)), Font, Brushes.Black, e.MarginBounds.Left, y);
-                y += 2 * line;
-                for (; next < RowCount && y + line < e.MarginBounds.Bottom; next++, y += line)
+                float scale = page.Width / columns.Sum(c => c.Width);
+                // A grid wider than the page prints smaller: its text takes the share of a column
+                // that it takes on the screen.
+                float shown;
+                using (Graphics screen = CreateGraphics())
                 {
-                    e.Graphics.DrawString(string.Join(" | ", columns.Select(c => this[c.Index, next].Value)), Font, Brushes.Black, e.MarginBounds.Left, y);
+                    shown = screen.MeasureString("0123456789", Font).Width * scale;
+                }
+                using (Font font = new Font(Font.FontFamily, Font.SizeInPoints * Math.Min(1, shown / e.Graphics.MeasureString("0123456789", Font).Width), Font.Style))
+                {
+                    float y = page.Top;
+                    bool DrawRow(Func<DataGridViewColumn, object> value)
+                    {
+                        string[] texts = columns.Select(c => Convert.ToString(value(c))).ToArray();
+                        float height = columns.Select((c, i) => e.Graphics.MeasureString(texts[i], font, (int)(c.Width * scale), StringFormat.GenericTypographic).Height).Max();
+                        if (y + height > page.Bottom)
+                        {
+                            return false;
+                        }
+                        float x = page.Left;
+                        for (int i = 0; i < columns.Length; x += columns[i].Width * scale, i++)
+                        {
+                            e.Graphics.DrawString(texts[i], font, Brushes.Black, new RectangleF(x, y, columns[i].Width * scale, height), StringFormat.GenericTypographic);
+                        }
+                        y += height + 2;
+                        return true;
+                    }
+                    e.Graphics.DrawString(title, font, Brushes.Black, page.Left, y);
+                    y += 2 * font.GetHeight(e.Graphics);
+                    DrawRow(c => c.HeaderText);
+                    while (next < RowCount && DrawRow(c => this[c.Index, next].Value))
+                    {
+                        next++;
+                    }
                 }
                 e.HasMorePages = next < RowCount;
             };
