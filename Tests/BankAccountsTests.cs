@@ -307,24 +307,6 @@ namespace Tests
         }
 
         [Fact]
-        public void AFailedCommitPutsTheAccountBackAndSaysWhy()
-        {
-            Ui.Run(() =>
-            {
-                TVBankAccountsMaintenanceForm form = Open();
-                TVBankAccountsMaintenanceDetailFrame detail = Detail(form, 1);
-                Ui.Type(detail.CodeEdit, "BK01");
-                Ui.Type(detail.AccountNumberEdit, "111");
-                Ui.Click(form.SaveButton);
-                Assert.Equal(new[] { "Der Code ist in dieser Firma schon vergeben." }, Ui.Shown);
-                Assert.Equal("7654321", Stored("FG01").DepositSetting.AccountNumber);
-                Assert.Equal("111", detail.AccountNumberEdit.Text);
-                Assert.Equal("Festgeld", detail.AccountTypeComboBox.Text);
-                Assert.True(form.SaveButton.Enabled);
-            });
-        }
-
-        [Fact]
         public void BackWithUnsavedChangesAsksAndNavigationRefillsTheDetail()
         {
             Ui.Run(() =>

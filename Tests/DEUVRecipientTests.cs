@@ -113,8 +113,7 @@ namespace Tests
         [Fact]
         public void PrintWritesTheListsRowsToThePrinter()
         {
-            // The printer stand-in (stubs/printer.sh) writes each print into the folder PDF of the
-            // user's home, after Print has returned.
+            // The queue of stubs/printer.sh writes each print to ~/PDF after Print returns.
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             DateTime start = DateTime.Now.AddSeconds(-1);
             Ui.Run(() => Ui.Click(Open().PrintButton));
@@ -388,6 +387,18 @@ namespace Tests
                 });
                 Ui.Click(form.EffectiveToolButton);
                 Assert.Equal(3, form.VPageControlWithoutTabs1.ActivePageIndex);
+                Assert.Equal(new[] { "AOK Süd Datenannahmestelle" }, Column(form.EVDEUVRecipientListFrame.Grid, 0));
+            });
+            Ui.Run(() =>
+            {
+                // An impossible date: the dialog settles on today.
+                TVDEUVRecipientForm form = Open();
+                Ui.Answer(dialog =>
+                {
+                    Ui.Type(((TVEffectiveSelectForm)dialog).DestinationTimePointVDateField, "32.13.2026");
+                    dialog.DialogResult = DialogResult.OK;
+                });
+                Ui.Click(form.EffectiveToolButton);
                 Assert.Equal(new[] { "AOK Süd Datenannahmestelle" }, Column(form.EVDEUVRecipientListFrame.Grid, 0));
             });
         }

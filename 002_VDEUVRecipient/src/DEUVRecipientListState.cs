@@ -265,7 +265,7 @@ namespace VDEUVRecipient
             // Index 0 of the sender combo is the no-filter entry.
             if (mFrame.DEUVSenderVComboBox.SelectedIndex > 0)
             {
-                int index = mFrame.DEUVSenderVComboBox.SelectedIndex;
+                int index = mFrame.DEUVSenderVComboBox.ItemIndex;
                 fi.SetOidDEUVSender(mDEUVSenderStringListForFilter.GetObject(ref index).GetObjectID());
             }
             else {

@@ -210,7 +210,7 @@ namespace VDEUVRecipient
             FormVTranslator.BackgroundImage = (Image)resources.GetObject("FormVTranslator.BackgroundImage");
             ToolbarTranslator = new TVTranslator { Name = "ToolbarTranslator", Module = "base", DifferentParent = "toolbar", ParentControl = ClientToolBar };
             ToolbarTranslator.BackgroundImage = (Image)resources.GetObject("ToolbarTranslator.BackgroundImage");
-            VHelpInfo1 = new TVHelpInfo(components) { Name = "VHelpInfo1", HelpFile = "PYPM1", HelpPage = "DEUVRecipient" };
+            VHelpInfo1 = new TVHelpInfo(components) { Name = "VHelpInfo1", HelpPage = "DEUVRecipient" };
             VHelpInfo1.BackgroundImage = (Image)resources.GetObject("VHelpInfo1.BackgroundImage");
 
             AutoScaleDimensions = new SizeF(6F, 13F);

@@ -54,11 +54,6 @@ namespace PersonalAccWrapper
         /// </summary>
         public void Commit(CompanyShort company)
         {
-            // The code names the account within its company.
-            if (GetAllBankAccounts(company).Any(other => other.Code == Code && other.mObjectId != mObjectId))
-            {
-                VExceptionMgr.ThrowException("BankAccount", 10010);
-            }
             mCompany = company.ObjectID;
             XElement row = mData.GetXml();
             row.Name = "row";

@@ -37,8 +37,15 @@ namespace PersonnelGui
         }
 
         /// <summary>
-        /// The chosen date, or null for all versions.
+        /// The chosen date, or null for all versions. A field without a date is set to today.
         /// </summary>
-        public VDate GetDestinationTimePoint() => AllVersionsRadioButton.Checked ? null : DestinationTimePointVDateField.GetVDate() ?? new VDate();
+        public VDate GetDestinationTimePoint()
+        {
+            if (DestinationTimePointVDateField.GetVDate() == null)
+            {
+                DestinationTimePointVDateField.SetDate(new VDate());
+            }
+            return AllVersionsRadioButton.Checked ? null : DestinationTimePointVDateField.GetVDate();
+        }
     }
 }

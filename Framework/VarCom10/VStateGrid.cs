@@ -265,14 +265,12 @@ namespace VarCom10
             int next = 0;
             document.PrintPage += (sender, e) =>
             {
-                // Mono places text drawn in the printer's unit (1/100 inch) as if it were points;
-                // in points, text and page agree.
+                // Mono places text given in 1/100 inch as if in points; in points, all agree.
                 e.Graphics.PageUnit = GraphicsUnit.Point;
                 RectangleF page = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
                 DataGridViewColumn[] columns = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToArray();
                 float scale = page.Width / columns.Sum(c => c.Width);
-                // A grid wider than the page prints smaller: its text takes the share of a column
-                // that it takes on the screen.
+                // Text takes the share of a column that it takes on the screen.
                 float shown;
                 using (Graphics screen = CreateGraphics())
                 {
@@ -284,7 +282,7 @@ namespace VarCom10
                     bool DrawRow(Func<DataGridViewColumn, object> value)
                     {
                         string[] texts = columns.Select(c => Convert.ToString(value(c))).ToArray();
-                        float height = columns.Select((c, i) => e.Graphics.MeasureString(texts[i], font, (int)(c.Width * scale), StringFormat.GenericTypographic).Height).Max();
+                        float height = columns.Select((c, i) => e.Graphics.MeasureString(texts[i], font, (int)(c.Width * scale)).Height).Max();
                         if (y + height > page.Bottom)
                         {
                             return false;
@@ -292,7 +290,7 @@ namespace VarCom10
                         float x = page.Left;
                         for (int i = 0; i < columns.Length; x += columns[i].Width * scale, i++)
                         {
-                            e.Graphics.DrawString(texts[i], font, Brushes.Black, new RectangleF(x, y, columns[i].Width * scale, height), StringFormat.GenericTypographic);
+                            e.Graphics.DrawString(texts[i], font, Brushes.Black, new RectangleF(x, y, columns[i].Width * scale, height));
                         }
                         y += height + 2;
                         return true;

@@ -72,10 +72,6 @@ namespace BankAccountsMaintenance
         public static string DTA_CLASS_AT = "at.priravio.accounting.domain.payment.paymul.PaymulPaymentExporter";
 
         /// <summary>
-        /// This attribute lets the method handle corrupted-state exceptions from native wrappers,
-        /// so base.Dispose still runs.
-        /// </summary>
-        /// <summary>
         /// Shows the selected account: the company's lists first (they change with the company),
         /// then a copy of the account (the shadow, which the fields edit) in the fields.
         /// </summary>
@@ -475,6 +471,10 @@ namespace BankAccountsMaintenance
             UpdateActions();
         }
 
+        /// <summary>
+        /// This attribute lets the method handle corrupted-state exceptions from native wrappers,
+        /// so base.Dispose still runs.
+        /// </summary>
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
