@@ -81,8 +81,7 @@ namespace App
         /// <summary>
         /// Shows the document and initializes it. Its Load makes it a child of this window; it is
         /// one before it is shown too, since Mono cannot close a child that became one while
-        /// loading. Mono raises no MdiChildActivate when the user activates a child with the
-        /// mouse, only the child's Activated.
+        /// loading. A child activated with the mouse raises only its Activated under Mono.
         /// </summary>
         public void OpenDocument(TVDocument document)
         {

@@ -270,6 +270,7 @@ namespace VarCom10
                 RectangleF page = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
                 DataGridViewColumn[] columns = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToArray();
                 float scale = page.Width / columns.Sum(c => c.Width);
+                float[] widths = columns.Select(c => c.Width * scale).ToArray();
                 // Text takes the share of a column that it takes on the screen.
                 float shown;
                 using (Graphics screen = CreateGraphics())
@@ -282,15 +283,15 @@ namespace VarCom10
                     bool DrawRow(Func<DataGridViewColumn, object> value)
                     {
                         string[] texts = columns.Select(c => Convert.ToString(value(c))).ToArray();
-                        float height = columns.Select((c, i) => e.Graphics.MeasureString(texts[i], font, (int)(c.Width * scale)).Height).Max();
+                        float height = texts.Select((text, i) => e.Graphics.MeasureString(text, font, (int)widths[i]).Height).Max();
                         if (y + height > page.Bottom)
                         {
                             return false;
                         }
                         float x = page.Left;
-                        for (int i = 0; i < columns.Length; x += columns[i].Width * scale, i++)
+                        for (int i = 0; i < columns.Length; x += widths[i], i++)
                         {
-                            e.Graphics.DrawString(texts[i], font, Brushes.Black, new RectangleF(x, y, columns[i].Width * scale, height));
+                            e.Graphics.DrawString(texts[i], font, Brushes.Black, new RectangleF(x, y, widths[i], height));
                         }
                         y += height + 2;
                         return true;
