@@ -82,6 +82,17 @@ namespace Tests
                 Assert.Equal("Kostenpauschale Abgeordnete", detail.ValueTypeLumpSumExpenseEdit.Text);
                 Ui.Click(form.BackToolButton);
                 Assert.Equal(0, form.VPageControlWithoutTabs1.ActivePageIndex);
+
+                // A slot that the entry now leaves empty keeps no value type of the version shown before.
+                LumpSumExpense entry = LumpSumExpense.GetActiveLumpSumExpenses(new Sortierung())[0];
+                entry.GetHistory().SetOidValueTypeLumpSumExpense("");
+                entry.Commit();
+                Ui.Click(form.ReloadToolButton);
+                detail = OpenDetail(form);
+                Ui.Answer(dialog => { });
+                Ui.Type(detail.ValueTypeLumpSumExpenseField.EditControl, "999");
+                Ui.Leave(detail.ValueTypeLumpSumExpenseField);
+                Assert.Equal("", detail.ValueTypeLumpSumExpenseField.Text);
             });
         }
 

@@ -276,8 +276,7 @@ namespace VLumpSumExpense
 			valueType = null;
 			oid = GetOidVTFromHistory(VTField);
 			BaseWrapper.VException v = null;
-			// An empty oid clears both the key field and the description for the slot, and
-			// mOidVTArray keeps whatever it held before.
+			// An empty oid clears the key field, the description and the stored oid for the slot.
 			if (oid.Length > 0)
 			{
 				try {
@@ -298,6 +297,7 @@ namespace VLumpSumExpense
 			else {
 				SetVTFieldText(VTField, "");
 				SetVTEditText(VTField, "");
+				mOidVTArray [VTField] = oid;
 			}
 		}
 		private void UpdateEnabled()
