@@ -329,6 +329,20 @@ namespace Tests
                 // No browser is installed here, so starting one fails and the user is told.
                 PerformButton(detail.HomepageURLVEditPanel);
                 Assert.Equal(2, Ui.Shown.Count);
+
+                // When the mail server cannot be reached, the user is told too.
+                Directory.Delete(MailServer.Outbox, true);
+                File.WriteAllText(MailServer.Outbox, "");
+                try
+                {
+                    Ui.Answer(dialog => dialog.DialogResult = DialogResult.OK);
+                    PerformButton(detail.EMailVEditPanel);
+                    Assert.Equal(4, Ui.Shown.Count);
+                }
+                finally
+                {
+                    File.Delete(MailServer.Outbox);
+                }
             });
         }
 

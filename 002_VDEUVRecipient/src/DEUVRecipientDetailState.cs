@@ -349,7 +349,7 @@ namespace VDEUVRecipient
         }
         /// <summary>
         /// Opens a mail dialog addressed to mailto and sends only if the user confirms. Any failure
-        /// is swallowed and the mailer is always disposed.
+        /// is shown to the user and the mailer is always disposed.
         /// </summary>
         public void DisplayEmailInBrowser(String mailto)
 	    {
@@ -364,8 +364,9 @@ namespace VDEUVRecipient
 				    _mailer.SendMail();
 			    }
 		    }
-		    catch (Exception)
+		    catch (Exception e)
 		    {
+			    mDocumentController.ShowException(new VException(e.Message));
 		    }
 		    _mailer?.Dispose();
 	    }

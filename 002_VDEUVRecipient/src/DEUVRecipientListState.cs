@@ -302,8 +302,7 @@ namespace VDEUVRecipient
             Sortierung sortierung = default;
             List<DEUVRecipientFilter> fVec = null;
             fVec = GetFilter();
-            // The sort order is disposed even when the query throws, whereas the filter list is
-            // released only after a successful query.
+            // The sort order and the filter list are released even when the query throws.
             DEUVRecipientController.GetSortierung(ref sortierung);
             try
             {
@@ -312,8 +311,8 @@ namespace VDEUVRecipient
             finally
             {
                 sortierung.Dispose();
+                NetHelpers.delVec(ref fVec);
             }
-            NetHelpers.delVec(ref fVec);
         }
         public override void GetHistoryBos()
         {

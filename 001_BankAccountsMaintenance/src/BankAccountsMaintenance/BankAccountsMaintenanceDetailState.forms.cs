@@ -136,15 +136,16 @@ namespace BankAccountsMaintenance
                         {
                             this.mChequeXMLStrings.Add(chequeFormats_l.GetObject(ref i_l).GetExporterClass());
                         }
-                        // The list is disposed only when the loop finishes. If GetObject or
-                        // GetExporterClass throws, this line is skipped.
-                        if (chequeFormats_l != null) chequeFormats_l.Dispose();
                     }
                 }
                 catch (BaseWrapper.VException exception_l)
                 {
                     //GENERATED
                     this.mDocumentController.ShowException(exception_l);
+                }
+                finally
+                {
+                    if (chequeFormats_l != null) chequeFormats_l.Dispose();
                 }
                 ((System.Windows.Forms.ComboBox)this.mFrame.ChequeXMLFileComboBox).Items.AddRange(this.mChequeXMLStrings.Strings.ToArray());
 
@@ -165,15 +166,16 @@ namespace BankAccountsMaintenance
                         {
                             this.mBillOfExchangeLayouts.Add(billFormats_l.GetObject(ref i_l).GetExporterClass());
                         }
-                        // As with the cheque list, this dispose is skipped when an exception ends
-                        // the loop early.
-                        if (billFormats_l != null) billFormats_l.Dispose();
                     }
                 }
                 catch (BaseWrapper.VException exception_l)
                 {
                     //GENERATED
                     this.mDocumentController.ShowException(exception_l);
+                }
+                finally
+                {
+                    if (billFormats_l != null) billFormats_l.Dispose();
                 }
                 ((System.Windows.Forms.ComboBox)this.mFrame.BillOfExchangeFormComboBox).Items.AddRange(this.mBillOfExchangeLayouts.Strings.ToArray());
 
@@ -487,15 +489,16 @@ namespace BankAccountsMaintenance
             try
             {
                 // The mail is sent only if the user confirms the dialog. Any error from connecting
-                // or sending is swallowed, and the user gets no message.
+                // or sending is shown to the user.
                 if (mailer.MailDialog())
                 {
                     mailer.Connect();
                     mailer.SendMail();
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception exception_l)
             {
+                this.mDocumentController.ShowException(new BaseWrapper.VException(exception_l.Message));
             }
 
             // This line is outside the try. If MailDialog throws, the exception is caught above
@@ -3727,6 +3730,7 @@ namespace BankAccountsMaintenance
                 mFrame.ExportPathEditPanel.Text = theDialog_l.SelectedPath;
                 this.EnableSave();
             }
+            theDialog_l.Dispose();
         }
 
         public void ShowChartOfAccountsObjectDetails()
@@ -3896,6 +3900,7 @@ namespace BankAccountsMaintenance
                 mFrame.BackupDirEditPanel.Text = theDialog_l.SelectedPath;
                 this.EnableSave();
             }
+            theDialog_l.Dispose();
         }
 
         //GENERATED
