@@ -89,7 +89,6 @@ namespace Tests
                 entry.Commit();
                 Ui.Click(form.ReloadToolButton);
                 detail = OpenDetail(form);
-                Ui.Answer(dialog => { });
                 Ui.Type(detail.ValueTypeLumpSumExpenseField.EditControl, "999");
                 Ui.Leave(detail.ValueTypeLumpSumExpenseField);
                 Assert.Equal("", detail.ValueTypeLumpSumExpenseField.Text);

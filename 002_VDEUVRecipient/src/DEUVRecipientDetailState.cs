@@ -366,7 +366,7 @@ namespace VDEUVRecipient
 		    }
 		    catch (Exception e)
 		    {
-			    mDocumentController.ShowException(new VException(e.Message));
+			    mDocumentController.ShowException(e);
 		    }
 		    _mailer?.Dispose();
 	    }

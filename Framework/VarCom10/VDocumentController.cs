@@ -92,7 +92,7 @@ namespace VarCom10
             mDocument.ShowBoStatus(bo as VBusinessObject);
         }
 
-        public void ShowException(VException e)
+        public void ShowException(Exception e)
         {
             MessageBox.Show(mDocument, e.Message, mDocument.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }

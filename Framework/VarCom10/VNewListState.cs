@@ -184,7 +184,7 @@ namespace VarCom10
                 }
                 catch (Exception e)
                 {
-                    mDocumentController.ShowException(new VException(e.Message));
+                    mDocumentController.ShowException(e);
                 }
             }
         }

@@ -208,7 +208,7 @@ namespace VarCom10
             }
             catch (Exception e)
             {
-                mDocumentController.ShowException(new VException(e.Message));
+                mDocumentController.ShowException(e);
             }
         }
     }

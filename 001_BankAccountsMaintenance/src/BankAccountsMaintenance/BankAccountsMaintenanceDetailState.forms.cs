@@ -498,7 +498,7 @@ namespace BankAccountsMaintenance
             }
             catch (System.Exception exception_l)
             {
-                this.mDocumentController.ShowException(new BaseWrapper.VException(exception_l.Message));
+                this.mDocumentController.ShowException(exception_l);
             }
 
             // This line is outside the try. If MailDialog throws, the exception is caught above
