@@ -8,7 +8,7 @@ using System.Runtime.ConstrainedExecution;
 
 #pragma warning disable 1591
 
-namespace c
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// Runs registered cleanup handlers once when the domain unloads or the process exits; handlers
