@@ -4,8 +4,6 @@ using PersonnelGui;
 using PersonnelWrapper;
 using System;
 using System.Collections.Generic;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using VarCom10;
 namespace VLumpSumExpense
@@ -28,8 +26,7 @@ namespace VLumpSumExpense
 			mDataSource = dataSource;
 		}
 		#region IDisposable
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
 			{
@@ -371,7 +368,6 @@ namespace VLumpSumExpense
 		/// IsCreeate is override in State so it can determine whether to NEW saved Object is allowed in it
 		/// </summary>
 		/// <returns>true if create is allowed</returns>
-		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool IsCreateable()
 		{
 			// Creating is allowed only when the loaded list is empty, so at most one entry can
@@ -426,7 +422,6 @@ namespace VLumpSumExpense
 		/// <summary>
 		/// These Buttons are available to switch the Company which choice will be printed on LumpSumExpense
 		/// </summary>
-		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool IsCompanySelectable()
 		{
 			return false;
@@ -435,7 +430,6 @@ namespace VLumpSumExpense
 		/// Delete
 		/// </summary>
 		/// <returns>true if deletable</returns>
-		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool IsDeleteable()
 		{
 			return false;
@@ -489,7 +483,6 @@ namespace VLumpSumExpense
 		/// <param name="col">column</param>
 		/// <param name="row">row</param>
 		/// <returns>true if the Cell is editable</returns>
-		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool GridIsCellEditable(int col, int row)
 		{
 			// No cell is ever edited in the grid itself; changes are made through the detail

@@ -698,8 +698,7 @@ namespace VLumpSumExpense
 		}
 		#endregion
 		
-		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(System.Boolean disposing)
+		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
 			{

@@ -1,6 +1,4 @@
 using System;
-using System.Runtime.ExceptionServices;
-using System.Runtime.InteropServices;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -712,14 +710,12 @@ namespace VLumpSumExpense
             masterList.SetAction(this.ReloadToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "ReloadAction"));
         }
         /// <summary>
-        /// A_0 is the usual disposing flag: true frees the contained components and then the base,
-        /// false skips straight to the base. The finally makes sure the base is disposed even if
-        /// DisposeComponents throws.
+        /// disposing true frees the contained components and then the base, false skips straight
+        /// to the base. The finally makes sure the base is disposed even if DisposeComponents throws.
         /// </summary>
-        [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

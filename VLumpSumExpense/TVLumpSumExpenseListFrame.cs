@@ -420,9 +420,9 @@ namespace VLumpSumExpense
 		/// On a disposing call the owned components are released first; the finally block ensures
 		/// the base control is still disposed if that throws.
 		/// </summary>
-		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]protected override void  Dispose(bool A_0)
+		protected override void  Dispose(bool disposing)
 		{
-			if (A_0 == true)
+			if (disposing)
 			{
 				try
 				{
