@@ -39,7 +39,7 @@ namespace VLumpSumExpense
 				// throws.
 				try
 				{
-					this.dv();
+					this.InternalDispose();
 				}
 				finally
 				{
@@ -52,7 +52,7 @@ namespace VLumpSumExpense
 			}
 		}
 
-		new private void dv()
+		private void InternalDispose()
 		{
 			this.IsWritingTranslation();
 		}
