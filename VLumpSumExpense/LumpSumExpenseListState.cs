@@ -2,7 +2,6 @@ using BaseWrapper;
 using DBTWrapper;
 using PersonnelGui;
 using PersonnelWrapper;
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VarCom10;
@@ -50,14 +49,13 @@ namespace VLumpSumExpense
 		{
 			// Cleanup runs only when a frame was attached; the state links from the frame and grid
 			// are cleared before the string list and the list controller are released.
-			if ((object)mFrame != null)
+			if (mFrame != null)
 			{
 				mFrame.SetState(null);
 				mGrid.SetState(null);
-				IDisposable stringList = (object)mStringList as IDisposable;
-				if (stringList != null)
+				if (mStringList != null)
 				{
-					stringList.Dispose();
+					mStringList.Dispose();
 				}
 				ReleaseListController<LumpSumExpense>();
 			}
@@ -126,7 +124,7 @@ namespace VLumpSumExpense
 					{
 						if (vDate != null)
 						{
-							((VObject)vDate).Dispose();
+							vDate.Dispose();
 						}
 					}
 					mGrid.SetCellValue(2, mPos, selected.GetValidFrom());
@@ -308,7 +306,7 @@ namespace VLumpSumExpense
 				{
 					if (vDate != null)
 					{
-						((VObject)vDate).Dispose();
+						vDate.Dispose();
 					}
 				}
 			}
@@ -334,7 +332,7 @@ namespace VLumpSumExpense
 			{
 				if (sortierung != null)
 				{
-					((IDisposable)sortierung).Dispose();
+					sortierung.Dispose();
 				}
 			}
 		}
@@ -360,7 +358,7 @@ namespace VLumpSumExpense
 				// must not use it afterwards.
 				if (destinationTimePoint != null)
 				{
-					((VObject)destinationTimePoint).Dispose();
+					destinationTimePoint.Dispose();
 				}
 			}
 		}
@@ -457,7 +455,7 @@ namespace VLumpSumExpense
 				case 1:
 				case 2:
 				case 3:
-					((VCellFormatter)vCellFormatter).SetInputRequired(inputRequired: true);
+					vCellFormatter.SetInputRequired(inputRequired: true);
 					return vCellFormatter;
 				case 4:
 				case 5:
@@ -465,13 +463,13 @@ namespace VLumpSumExpense
 				case 9:
 				case 11:
 					vFixedCellFormatter.SetDecimalPlaces(2);
-					((VCellFormatter)vFixedCellFormatter).SetInputRequired(inputRequired: true);
+					vFixedCellFormatter.SetInputRequired(inputRequired: true);
 					return vFixedCellFormatter;
 				case 6:
 				case 8:
 				case 10:
 				case 12:
-					((VCellFormatter)vIntDetailCellFormatter).SetInputRequired(inputRequired: true);
+					vIntDetailCellFormatter.SetInputRequired(inputRequired: true);
 					return vIntDetailCellFormatter;
 				default:
 					return null;
