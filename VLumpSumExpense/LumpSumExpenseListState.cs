@@ -86,25 +86,16 @@ namespace VLumpSumExpense
 		public override void FillData()
 		{
 			VDate vDate = null;
-			LumpSumExpense lse = null;
-			ValueTypeShort valueTypeShort = null;
-			ValueTypeShort valueTypeShort2 = null;
-			ValueTypeShort valueTypeShort3 = null;
-			ValueTypeShort valueTypeShort4 = null;
-			ValueTypeShort valueTypeShort5 = null;
-			Guard guard = null;
 			mGrid.EditorMode = false;
 			mGrid.HideInplaceEdit();
 			if (IsValid())
 			{
 				// The guard is held while the cells are filled and disposed in the finally block,
 				// even if a lookup throws.
-				Guard guard2 = new Guard(mDocumentController);
+				Guard guard = new Guard(mDocumentController);
 				try
 				{
-					LumpSumExpense selected;
-					guard = guard2;
-					selected = (lse = GetSelected());
+					LumpSumExpense selected = GetSelected();
 					// A new entry has no effective dates yet, so the effective-from and
 					// effective-until columns (0 and 1) are hidden for it.
 					if (selected.IsNew())
@@ -140,17 +131,16 @@ namespace VLumpSumExpense
 					{
 						// The value type is looked up at the row's effective-from and valid-from
 						// dates, so the unit shown matches the version in force for that row.
-						valueTypeShort4 = new ValueTypeShort(PersonnelWrapper.ValueType.GetObjectFromObjectId(selected.GetHistory().GetOidValueTypeLumpSumExpense(), selected.GetEffectiveFrom(), selected.GetValidFrom()));
+						ValueTypeShort valueTypeShort = new ValueTypeShort(PersonnelWrapper.ValueType.GetObjectFromObjectId(selected.GetHistory().GetOidValueTypeLumpSumExpense(), selected.GetEffectiveFrom(), selected.GetValidFrom()));
 						try
 						{
-							valueTypeShort = valueTypeShort4;
 							mGrid.SetCellValue(6, mPos, valueTypeShort.GetRoot().GetVTypeKey());
 						}
 						finally
 						{
-							if (valueTypeShort4 != null)
+							if (valueTypeShort != null)
 							{
-								valueTypeShort4.Dispose();
+								valueTypeShort.Dispose();
 							}
 						}
 					}
@@ -160,17 +150,16 @@ namespace VLumpSumExpense
 					}
 					if (selected.GetHistory().GetOidValueTypeCompensationPresident().Length > 0)
 					{
-						valueTypeShort5 = new ValueTypeShort(PersonnelWrapper.ValueType.GetObjectFromObjectId(selected.GetHistory().GetOidValueTypeCompensationPresident(), selected.GetEffectiveFrom(), selected.GetValidFrom()));
+						ValueTypeShort valueTypeShort = new ValueTypeShort(PersonnelWrapper.ValueType.GetObjectFromObjectId(selected.GetHistory().GetOidValueTypeCompensationPresident(), selected.GetEffectiveFrom(), selected.GetValidFrom()));
 						try
 						{
-							valueTypeShort2 = valueTypeShort5;
-							mGrid.SetCellValue(8, mPos, valueTypeShort2.GetRoot().GetVTypeKey());
+							mGrid.SetCellValue(8, mPos, valueTypeShort.GetRoot().GetVTypeKey());
 						}
 						finally
 						{
-							if (valueTypeShort5 != null)
+							if (valueTypeShort != null)
 							{
-								valueTypeShort5.Dispose();
+								valueTypeShort.Dispose();
 							}
 						}
 					}
@@ -180,17 +169,16 @@ namespace VLumpSumExpense
 					}
 					if (selected.GetHistory().GetOidValueTypeCompensationVicePresident().Length > 0)
 					{
-						valueTypeShort3 = new ValueTypeShort(PersonnelWrapper.ValueType.GetObjectFromObjectId(selected.GetHistory().GetOidValueTypeCompensationVicePresident(), selected.GetEffectiveFrom(), selected.GetValidFrom()));
+						ValueTypeShort valueTypeShort = new ValueTypeShort(PersonnelWrapper.ValueType.GetObjectFromObjectId(selected.GetHistory().GetOidValueTypeCompensationVicePresident(), selected.GetEffectiveFrom(), selected.GetValidFrom()));
 						try
 						{
-							valueTypeShort4 = valueTypeShort3;
-							mGrid.SetCellValue(10, mPos, valueTypeShort4.GetRoot().GetVTypeKey());
+							mGrid.SetCellValue(10, mPos, valueTypeShort.GetRoot().GetVTypeKey());
 						}
 						finally
 						{
-							if (valueTypeShort3 != null)
+							if (valueTypeShort != null)
 							{
-								valueTypeShort3.Dispose();
+								valueTypeShort.Dispose();
 							}
 						}
 					}
@@ -200,11 +188,10 @@ namespace VLumpSumExpense
 					}
 					if (selected.GetHistory().GetOidValueTypeDecrease().Length > 0)
 					{
-						valueTypeShort = new ValueTypeShort(PersonnelWrapper.ValueType.GetObjectFromObjectId(selected.GetHistory().GetOidValueTypeDecrease(), selected.GetEffectiveFrom(), selected.GetValidFrom()));
+						ValueTypeShort valueTypeShort = new ValueTypeShort(PersonnelWrapper.ValueType.GetObjectFromObjectId(selected.GetHistory().GetOidValueTypeDecrease(), selected.GetEffectiveFrom(), selected.GetValidFrom()));
 						try
 						{
-							valueTypeShort2 = valueTypeShort;
-							mGrid.SetCellValue(12, mPos, valueTypeShort2.GetRoot().GetVTypeKey());
+							mGrid.SetCellValue(12, mPos, valueTypeShort.GetRoot().GetVTypeKey());
 						}
 						finally
 						{
@@ -221,9 +208,9 @@ namespace VLumpSumExpense
 				}
 				finally
 				{
-					if (guard2 != null)
+					if (guard != null)
 					{
-						((VObject)guard2).Dispose();
+						guard.Dispose();
 					}
 				}
 			}
@@ -232,7 +219,7 @@ namespace VLumpSumExpense
 		{
 			LumpSumExpenseTP lumpSumExpenseTP = null;
 			LumpSumExpense lumpSumExpense = null;
-			LumpSumExpenseRoot lse = null;
+			LumpSumExpenseRoot root = null;
 			mGrid.HideInplaceEdit();
 			mGrid.EditorMode = false;
 			VDate vDate = null;
@@ -249,12 +236,10 @@ namespace VLumpSumExpense
 					mController.SetmVDate(vDate);
 					// The root and history are changed on copies and then set back; the copies are
 					// disposed in the finally blocks whether or not the write-back succeeds.
-					lse = new LumpSumExpenseRoot(lumpSumExpense.GetRoot());
+					root = new LumpSumExpenseRoot(lumpSumExpense.GetRoot());
 					try
 					{
-						LumpSumExpenseTP lumpSumExpenseTP2;
-						LumpSumExpenseRoot root = lse;
-						lumpSumExpenseTP2 = (lumpSumExpenseTP = new LumpSumExpenseTP(lumpSumExpense.GetHistory()));
+						lumpSumExpenseTP = new LumpSumExpenseTP(lumpSumExpense.GetHistory());
 						try
 						{
 							lumpSumExpenseTP.SetLumpSumExpense(mGrid.GetCellValueAsFixed(4, mPos));
@@ -288,17 +273,17 @@ namespace VLumpSumExpense
 						}
 						finally
 						{
-							if (lumpSumExpenseTP2 != null)
+							if (lumpSumExpenseTP != null)
 							{
-								((VObject)lumpSumExpenseTP2).Dispose();
+								lumpSumExpenseTP.Dispose();
 							}
 						}
 					}
 					finally
 					{
-						if (lse != null)
+						if (root != null)
 						{
-							((VObject)lse).Dispose();
+							root.Dispose();
 						}
 					}
 				}
@@ -399,7 +384,6 @@ namespace VLumpSumExpense
 		/// </summary>
 		public override void DoCreate()
 		{
-			VException ex = null;
 			// If moving to the detail state fails, the row that was just created is deleted again
 			// before the error is reported, so no half-made entry stays in the list.
 			base.DoCreate();
@@ -410,9 +394,8 @@ namespace VLumpSumExpense
 					mDocumentController.SetState(GetState(StateNavigation.NEXT_STATE));
 				}
 			}
-			catch (VException ex2)
+			catch (VException ex)
 			{
-				ex = ex2;
 				Delete();
 				CreateExceptionHandler(ex);
 			}
@@ -446,7 +429,6 @@ namespace VLumpSumExpense
 			// two decimal places, and the value-type columns show integer detail; any other column
 			// gets no formatter.
 			vCellFormatter = new VDateCellFormatter();
-			VIntCellFormatter vIntCellFormatter = new VIntCellFormatter();
 			vFixedCellFormatter = new VFixedCellFormatter();
 			vIntDetailCellFormatter = new VIntDetailCellFormatter();
 			switch (col)
