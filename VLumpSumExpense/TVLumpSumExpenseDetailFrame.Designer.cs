@@ -100,10 +100,7 @@ namespace VLumpSumExpense
 		{
 			if (components != null)
 			{
-				System.IDisposable disposable = components;
-				{
-					disposable.Dispose();
-				}
+				components.Dispose();
 			}
 		}
 		private void  InitializeComponent()
@@ -538,8 +535,7 @@ namespace VLumpSumExpense
 			DetailTranslator.ParentControl = this;
 			DetailTranslator.Size = new System.Drawing.Size(26, 26);
 			DetailTranslator.TabIndex = 2;
-			System.Drawing.SizeF autoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
-			AutoScaleDimensions = autoScaleDimensions;
+			AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			Controls.Add(VPanel1);
 			Controls.Add(VTopPanel);

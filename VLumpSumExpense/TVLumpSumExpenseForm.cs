@@ -84,8 +84,7 @@ namespace VLumpSumExpense
 
 		public override VDocumentController GetDocumentController()
 		{
-		    VDocumentController result = mLumpSumExpenseController;
-		    return result;
+		    return mLumpSumExpenseController;
 		}
 
 		public override void  Initialize()
@@ -695,7 +694,7 @@ namespace VLumpSumExpense
             // Save, navigation, New, Delete, Print and Reload run the parent's shared actions. The
             // list that owns SaveAction does the binding; if SaveAction is not found, masterList
             // is null and the next call throws.
-            var masterList = (TTntActionList)(object)VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction")?.ActionList;
+            var masterList = (TTntActionList)VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction")?.ActionList;
 			
             masterList.SetAction(this.SaveButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction"));
             masterList.SetAction(this.BackToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "BackAction"));

@@ -106,7 +106,7 @@ namespace VLumpSumExpense
 		{
 			if (components != null)
 			{
-				((System.IDisposable) components).Dispose();
+				components.Dispose();
 			}
 		}
 		private void InitializeComponent()
@@ -144,7 +144,7 @@ namespace VLumpSumExpense
 			this.DetailAction = new Burkovsky.Controls.TTntAction();
 			this.DeleteAction = new Burkovsky.Controls.TTntAction();
 			this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-			this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, ((VarCom10.SharedImageList1) (object) this.sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
+			this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, this.sharedImageList11.GetSharedImageLists().BaseImageListSmall);
 			this.HistoryAction = new Burkovsky.Controls.TTntAction();
 			this.EffectiveAction = new Burkovsky.Controls.TTntAction();
 			this.LumpSumExpenseListTranslator = new VarCom10.TVTranslator();
