@@ -271,16 +271,13 @@ namespace VLumpSumExpense
 		/// </summary>
 		private void SetVTFromHistory(int VTField)
 		{
-			ValueTypeShort valueType;
 			string oid;
-			valueType = null;
 			oid = GetOidVTFromHistory(VTField);
-			BaseWrapper.VException v = null;
 			// An empty oid clears the key field, the description and the stored oid for the slot.
 			if (oid.Length > 0)
 			{
 				try {
-					using (valueType = new ValueTypeShort(PersonnelWrapper.ValueType.GetObjectFromObjectId(oid, mBo.GetEffectiveFrom(), 
+					using (ValueTypeShort valueType = new ValueTypeShort(PersonnelWrapper.ValueType.GetObjectFromObjectId(oid, mBo.GetEffectiveFrom(), 
 						mFrame.ValidFromVDateField.GetVDate())))
 					{
 						SetVTFieldText(VTField, valueType.GetRoot().GetVTypeKey().ToString());
@@ -290,8 +287,7 @@ namespace VLumpSumExpense
 						mOidVTArray [VTField] = oid;
 					}
 				} catch (VException e) {
-					v = e;
-						base.mDocumentController.ShowException(v);
+						base.mDocumentController.ShowException(e);
 				}
 			}
 			else {
