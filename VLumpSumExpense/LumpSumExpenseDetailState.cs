@@ -104,10 +104,10 @@ namespace VLumpSumExpense
 						mHistory.GetPercentDecrease());
 				// These calls come after the valid-from date is set because the value-type lookup
 				// reads that date.
-				SetVTFromHistory(0);
-				SetVTFromHistory(1);
-				SetVTFromHistory(2);
-				SetVTFromHistory(3);
+				SetVTFromHistory(VALUE_TYPE_LUMPSUM_EXPENSE);
+				SetVTFromHistory(VALUE_TYPE_COMPENSATION_PRESIDENT);
+				SetVTFromHistory(VALUE_TYPE_COMPENSATION_VICEPRESIDENT);
+				SetVTFromHistory(VALUE_TYPE_DECREASE);
 			}
 		}
 
@@ -132,10 +132,10 @@ namespace VLumpSumExpense
 			mHistory.SetCompensationPresident(mFrame.CompensationPresidentField.GetFixed());
 			mHistory.SetCompensationVicePresident(mFrame.CompensationVicePresidentField.GetFixed());
 			mHistory.SetPercentDecrease(mFrame.PercentDecreaseField.GetFixed());
-			mHistory.SetOidValueTypeLumpSumExpense(mOidVTArray [0]);
-			mHistory.SetOidValueTypeCompensationPresident(mOidVTArray [1]);
-			mHistory.SetOidValueTypeCompensationVicePresident(mOidVTArray [2]);
-			mHistory.SetOidValueTypeDecrease(mOidVTArray [3]);
+			mHistory.SetOidValueTypeLumpSumExpense(mOidVTArray [VALUE_TYPE_LUMPSUM_EXPENSE]);
+			mHistory.SetOidValueTypeCompensationPresident(mOidVTArray [VALUE_TYPE_COMPENSATION_PRESIDENT]);
+			mHistory.SetOidValueTypeCompensationVicePresident(mOidVTArray [VALUE_TYPE_COMPENSATION_VICEPRESIDENT]);
+			mHistory.SetOidValueTypeDecrease(mOidVTArray [VALUE_TYPE_DECREASE]);
 			// The edited history is attached only after all fields and oids are copied into it.
 			mBo.SetHistory(mHistory);
 			mController.SetmVDate(new VDate (mBo.GetValidFrom ()));
@@ -192,16 +192,16 @@ namespace VLumpSumExpense
 			text = "";
 			switch (field)
 			{
-				case 0:
+				case VALUE_TYPE_LUMPSUM_EXPENSE:
 					text = mFrame.ValueTypeLumpSumExpenseField.Text;
 					break;	
-				case 1:
+				case VALUE_TYPE_COMPENSATION_PRESIDENT:
 					text = mFrame.ValueTypeCompensationPresidentField.Text;
 					break;	
-				case 2:
+				case VALUE_TYPE_COMPENSATION_VICEPRESIDENT:
 					text = mFrame.ValueTypeCompensationVicePresidentField.Text;
 					break;	
-				case 3:
+				case VALUE_TYPE_DECREASE:
 					text = mFrame.ValueTypeDecreaseField.Text;
 					break;				
 			}
@@ -211,16 +211,16 @@ namespace VLumpSumExpense
 	   {
 			switch (field)
 			{
-				case 0:
+				case VALUE_TYPE_LUMPSUM_EXPENSE:
 					mFrame.ValueTypeLumpSumExpenseField.Text = value;
 					break;	
-				case 1:
+				case VALUE_TYPE_COMPENSATION_PRESIDENT:
 					mFrame.ValueTypeCompensationPresidentField.Text = value;
 					break;	
-				case 2:
+				case VALUE_TYPE_COMPENSATION_VICEPRESIDENT:
 					mFrame.ValueTypeCompensationVicePresidentField.Text = value;
 					break;	
-				case 3:
+				case VALUE_TYPE_DECREASE:
 					mFrame.ValueTypeDecreaseField.Text = value;
 					break;				
 			}
@@ -229,16 +229,16 @@ namespace VLumpSumExpense
 	   {
 			switch (field)
 			{
-				case 0:
+				case VALUE_TYPE_LUMPSUM_EXPENSE:
 					mFrame.ValueTypeLumpSumExpenseEdit.Text = value;
 					break;	
-				case 1:
+				case VALUE_TYPE_COMPENSATION_PRESIDENT:
 					mFrame.ValueTypeCompensationPresidentEdit.Text = value;
 					break;	
-				case 2:
+				case VALUE_TYPE_COMPENSATION_VICEPRESIDENT:
 					mFrame.ValueTypeCompensationVicePresidentEdit.Text = value;
 					break;	
-				case 3:
+				case VALUE_TYPE_DECREASE:
 					mFrame.ValueTypeDecreaseEdit.Text = value;
 					break;				
 			}
@@ -249,16 +249,16 @@ namespace VLumpSumExpense
 			oid = "";
 			switch (VTField)
 			{
-				case 0:
+				case VALUE_TYPE_LUMPSUM_EXPENSE:
 					oid = mHistory.GetOidValueTypeLumpSumExpense();
 					break;	
-				case 1:
+				case VALUE_TYPE_COMPENSATION_PRESIDENT:
 					oid = mHistory.GetOidValueTypeCompensationPresident();
 					break;	
-				case 2:
+				case VALUE_TYPE_COMPENSATION_VICEPRESIDENT:
 					oid = mHistory.GetOidValueTypeCompensationVicePresident();
 					break;	
-				case 3:
+				case VALUE_TYPE_DECREASE:
 					oid = mHistory.GetOidValueTypeDecrease();
 					break;				
 			}

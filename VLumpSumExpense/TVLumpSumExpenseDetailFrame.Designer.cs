@@ -564,7 +564,7 @@ namespace VLumpSumExpense
 			{
 				if (ValueTypeDecreaseField.Text.Length > 0 && ValueTypeDecreaseField.IsChanged())
 				{
-					mState.SearchValueType(3, false); // VALUE_TYPE_DECREASE
+					mState.SearchValueType(LumpSumExpenseDetailState.VALUE_TYPE_DECREASE, false);
 				}
 			}
 		}
@@ -572,7 +572,7 @@ namespace VLumpSumExpense
 		{
 			if (mState != null)
 			{
-				mState.SearchValueType(3, true); // VALUE_TYPE_DECREASE
+				mState.SearchValueType(LumpSumExpenseDetailState.VALUE_TYPE_DECREASE, true);
 			}
 		}
 		private void  ValueTypeCompensationVicePresidentFieldPanelExit(object Sender)
@@ -586,7 +586,7 @@ namespace VLumpSumExpense
 			{
 				if (ValueTypeCompensationVicePresidentField.Text.Length > 0 && ValueTypeCompensationVicePresidentField.IsChanged())
 				{
-					mState.SearchValueType(2, false); // VALUE_TYPE_COMPENSATION_VICEPRESIDENT
+					mState.SearchValueType(LumpSumExpenseDetailState.VALUE_TYPE_COMPENSATION_VICEPRESIDENT, false);
 				}
 			}
 		}
@@ -594,7 +594,7 @@ namespace VLumpSumExpense
 		{
 			if (mState != null)
 			{
-				mState.SearchValueType(2, true); // VALUE_TYPE_COMPENSATION_VICEPRESIDENT
+				mState.SearchValueType(LumpSumExpenseDetailState.VALUE_TYPE_COMPENSATION_VICEPRESIDENT, true);
 			}
 		}
 		private void  ValueTypeCompensationPresidentFieldPanelExit(object Sender)
@@ -608,7 +608,7 @@ namespace VLumpSumExpense
 			{
 				if (ValueTypeCompensationPresidentField.Text.Length > 0 && ValueTypeCompensationPresidentField.IsChanged())
 				{
-					mState.SearchValueType(1, false); // VALUE_TYPE_COMPENSATION_PRESIDENT
+					mState.SearchValueType(LumpSumExpenseDetailState.VALUE_TYPE_COMPENSATION_PRESIDENT, false);
 				}
 			}
 		}
@@ -616,7 +616,7 @@ namespace VLumpSumExpense
 		{
 			if (mState != null)
 			{
-				mState.SearchValueType(1, true); // VALUE_TYPE_COMPENSATION_PRESIDENT
+				mState.SearchValueType(LumpSumExpenseDetailState.VALUE_TYPE_COMPENSATION_PRESIDENT, true);
 			}
 		}
 		private void  ValueTypeLumpSumExpenseFieldPanelExit(object Sender)
@@ -632,7 +632,7 @@ namespace VLumpSumExpense
 				// wenn der PanelExit Wert ist und das Feld auch ge?dert wurde, muss der zugeh?rige String in das Feld geholt werden
 				if (ValueTypeLumpSumExpenseField.Text.Length > 0 && ValueTypeLumpSumExpenseField.IsChanged())
 				{
-					mState.SearchValueType(0, false); // VALUE_TYPE_LUMPSUM_EXPENSE
+					mState.SearchValueType(LumpSumExpenseDetailState.VALUE_TYPE_LUMPSUM_EXPENSE, false);
 				}
 			}
 		}
@@ -651,7 +651,7 @@ namespace VLumpSumExpense
 		{
 			if (mState != null)
 			{
-				mState.SearchValueType(0, true); // VALUE_TYPE_LUMPSUM_EXPENSE
+				mState.SearchValueType(LumpSumExpenseDetailState.VALUE_TYPE_LUMPSUM_EXPENSE, true);
 			}
 		}
 		
