@@ -629,7 +629,7 @@ namespace VLumpSumExpense
 			if (mState != null)
 			{
 				
-				// wenn der PanelExit Wert ist und das Feld auch ge?dert wurde, muss der zugeh?rige String in das Feld geholt werden
+				// wenn der PanelExit Wert ist und das Feld auch geändert wurde, muss der zugehörige String in das Feld geholt werden
 				if (ValueTypeLumpSumExpenseField.Text.Length > 0 && ValueTypeLumpSumExpenseField.IsChanged())
 				{
 					mState.SearchValueType(LumpSumExpenseDetailState.VALUE_TYPE_LUMPSUM_EXPENSE, false);
