@@ -104,12 +104,11 @@ namespace VDEUVRecipient
 			    _r = false;
 		    return _r;
 	    }
-	    [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-	    protected override void Dispose(bool A_0)
+	    protected override void Dispose(bool disposing)
 	    {
 		    // Managed members are released only on an explicit dispose, not from the finalizer
 		    // path.
-		    if(A_0)
+		    if(disposing)
 		    {
 			    try
 			    {

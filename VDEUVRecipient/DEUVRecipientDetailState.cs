@@ -56,10 +56,9 @@ namespace VDEUVRecipient
 	    /// Releases every owned value object in a fixed order; each step sits in its own finally,
 	    /// so one failing Dispose cannot leave the later ones unreleased.
 	    /// </summary>
-	    [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-	    protected override void Dispose(Boolean A_0)
+	    protected override void Dispose(Boolean disposing)
 	    {
-		    if (A_0)
+		    if (disposing)
 		    {
 			    try
 			    {

@@ -1264,7 +1264,7 @@ namespace VDEUVRecipient {
         /// straight to the base class. The finally block makes sure the base is disposed even if
         /// releasing the components throws.
         /// </summary>
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
+        protected override void Dispose(bool disposing) {
             if (disposing) {
                 try {
                     this.DisposeComponents();
