@@ -342,9 +342,9 @@ namespace VDEUVRecipient
 	        String _r1 = STATE_ID;
 	        return _r1;
         }
-        public void SetListType(StateType A_0)
+        public void SetListType(StateType listType)
         {
-	        mListType = A_0;
+	        mListType = listType;
         }
         /// <summary>
         /// Opens a mail dialog addressed to mailto and sends only if the user confirms. Any failure
@@ -531,29 +531,29 @@ namespace VDEUVRecipient
         /// Toggles every editable field together; the sending office and fund type combo boxes are
         /// not part of this set.
         /// </summary>
-        private void FieldsEnabled(Boolean A_0)
+        private void FieldsEnabled(Boolean enabled)
         {
-	        mFrame.PAddressPanel1.Enabled = A_0;
-	        mFrame.HealthFundVEditPanel.Enabled = A_0;
-	        mFrame.NameVEdit.Enabled = A_0;
-	        mFrame.FileNumberOfDEUVVNumberField.Enabled = A_0;
-	        mFrame.FileNumberOfStatementOfContributionsVNumberField.Enabled = A_0;
-	        mFrame.FileNumberZahlsAdviceVNumberField.Enabled = A_0;
-	        mFrame.FileNumberAAGVNumberField.Enabled = A_0;
-	        mFrame.FileNumberEELVNumberField.Enabled = A_0;
-	        mFrame.FileNumberRVBEAVNumberField.Enabled = A_0;
-	        mFrame.FileNumberAEINSVNumberField.Enabled = A_0;
-	        mFrame.FileNumberEAUVNumberField.Enabled = A_0;
-	        mFrame.FileNumberALGVNumberField.Enabled = A_0;
-	        mFrame.FileNumberEUBPVNumberField.Enabled = A_0;
-	        mFrame.FileNumberKVdRStatementOfContributionsVNumberField.Enabled = A_0;
-	        mFrame.PhoneVEdit.Enabled = A_0;
-	        mFrame.FaxVEdit.Enabled = A_0;
-	        mFrame.EMailVEditPanel.Enabled = A_0;
-	        mFrame.HomepageURLVEditPanel.Enabled = A_0;
-	        mFrame.PContactPanel1.SetGridEditable(A_0);
-	        mFrame.PNotePanel1.SetGridEditable(A_0);
-	        mFrame.ValidFromVDateField.Enabled = A_0;
+	        mFrame.PAddressPanel1.Enabled = enabled;
+	        mFrame.HealthFundVEditPanel.Enabled = enabled;
+	        mFrame.NameVEdit.Enabled = enabled;
+	        mFrame.FileNumberOfDEUVVNumberField.Enabled = enabled;
+	        mFrame.FileNumberOfStatementOfContributionsVNumberField.Enabled = enabled;
+	        mFrame.FileNumberZahlsAdviceVNumberField.Enabled = enabled;
+	        mFrame.FileNumberAAGVNumberField.Enabled = enabled;
+	        mFrame.FileNumberEELVNumberField.Enabled = enabled;
+	        mFrame.FileNumberRVBEAVNumberField.Enabled = enabled;
+	        mFrame.FileNumberAEINSVNumberField.Enabled = enabled;
+	        mFrame.FileNumberEAUVNumberField.Enabled = enabled;
+	        mFrame.FileNumberALGVNumberField.Enabled = enabled;
+	        mFrame.FileNumberEUBPVNumberField.Enabled = enabled;
+	        mFrame.FileNumberKVdRStatementOfContributionsVNumberField.Enabled = enabled;
+	        mFrame.PhoneVEdit.Enabled = enabled;
+	        mFrame.FaxVEdit.Enabled = enabled;
+	        mFrame.EMailVEditPanel.Enabled = enabled;
+	        mFrame.HomepageURLVEditPanel.Enabled = enabled;
+	        mFrame.PContactPanel1.SetGridEditable(enabled);
+	        mFrame.PNotePanel1.SetGridEditable(enabled);
+	        mFrame.ValidFromVDateField.Enabled = enabled;
         }
     }
 }
