@@ -83,13 +83,11 @@ namespace VDEUVRecipient
 	    }
 	    public TypeOfHealthFundEnumStringList GetTypeOfHealthFundEnumStringList()
 	    {
-		    TypeOfHealthFundEnumStringList _r = mTypeOfHealthFundEnumStringList;
-		    return _r;
+		    return mTypeOfHealthFundEnumStringList;
 	    }
 	    public TVHealthFundSearchForm GetHealthFundSearchForm()
 	    {
-		    TVHealthFundSearchForm _r = mTVHealthFundSearchForm;
-		    return _r;
+		    return mTVHealthFundSearchForm;
 	    }
 	    /// <summary>
 	    /// True only while the list state is active and reports a valid selection; any other state,

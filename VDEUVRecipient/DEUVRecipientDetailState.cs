@@ -339,8 +339,7 @@ namespace VDEUVRecipient
         /// </summary>
         public override String GetId()
         {
-	        String _r1 = STATE_ID;
-	        return _r1;
+	        return STATE_ID;
         }
         public void SetListType(StateType listType)
         {

@@ -220,8 +220,7 @@ namespace VDEUVRecipient
         /// </summary>
         public override bool IsDeleteable()
         {
-            bool result = false;
-            return result;
+            return false;
         }
         public override void UpdateActions()
         {
@@ -386,16 +385,14 @@ namespace VDEUVRecipient
         }
         public override TVTranslator GetTranslator()
         {
-            TVTranslator result = mFrame.VTranslator1;
-            return result;
+            return mFrame.VTranslator1;
         }
         /// <summary>
         /// Every cell is read-only; changes are made only through the detail state.
         /// </summary>
         public override bool GridIsCellEditable(int column, int row)
         {
-            bool result = false;
-            return result;
+            return false;
         }
     }
 }
