@@ -381,7 +381,6 @@ namespace VDEUVRecipient
         /// </summary>
         public void FillHealthFund()
         {
-            VException _exception = null;
 	        // An empty oid clears the field without a lookup. MAXDATE for both dates fetches the
 	        // fund's open-ended version for its short description.
 	        if (mHistory.GetOidHealthFund().Length > 0)
@@ -393,8 +392,7 @@ namespace VDEUVRecipient
 		        }
 		        catch (VException _caught)
 		        {
-			        _exception = _caught;
-			        mDocumentController.ShowException(_exception);
+			        mDocumentController.ShowException(_caught);
 		        }
 	        }
 	        else
@@ -422,7 +420,6 @@ namespace VDEUVRecipient
         /// </summary>
         public void FillDEUVSenderVComboBox()
         {
-	        VException _exception = null;
 	        try
 	        {
 		        // Any earlier list is disposed before it is replaced, because the combo box is
@@ -445,8 +442,7 @@ namespace VDEUVRecipient
 	        }
 	        catch (VException _caught)
 	        {
-		        _exception = _caught;
-		        mDocumentController.ShowException(_exception);
+		        mDocumentController.ShowException(_caught);
 	        }
         }
         /// <summary>

@@ -232,7 +232,6 @@ namespace VDEUVRecipient
         }
         public override void DoCreate()
         {
-            VException lEx = null;
             base.DoCreate();
             try
             {
@@ -245,9 +244,8 @@ namespace VDEUVRecipient
             }
             catch (VException e)
             {
-                lEx = e;
                 Delete();
-                CreateExceptionHandler(lEx);
+                CreateExceptionHandler(e);
             }
         }
         /// <summary>
