@@ -264,7 +264,7 @@ namespace VDEUVRecipient
 		        return;
 	        }
 	        /* Root */
-	        if (((DEUVRecipient)mBo).IsNew())
+	        if (mBo.IsNew())
 	        {
 		        // Sending office and fund type go to the root only for a new recipient; for an
 		        // existing one they stay as stored. Index 0 is the leading entry of the list and
@@ -272,13 +272,13 @@ namespace VDEUVRecipient
 		        if (mFrame.DEUVSenderVComboBox.SelectedIndex > 0)
 		        {
 			        Int32 _selectedIndex = mFrame.DEUVSenderVComboBox.SelectedIndex;
-			        mRoot.SetOidDEUVSender(((DEUVSender)((VObjectStringList<DEUVSender>)mDEUVSenderStringList).GetObject(ref _selectedIndex)).GetObjectID());
+			        mRoot.SetOidDEUVSender(mDEUVSenderStringList.GetObject(ref _selectedIndex).GetObjectID());
 		        }
 		        else
 		        {
 			        mRoot.SetOidDEUVSender("");
 		        }
-		        mRoot.SetTypeOfHealthFund(((VEnumStringList<TypeOfHealthFundEnum>)mController.GetTypeOfHealthFundEnumStringList()).GetEnum(mFrame.TypeOfHealthFundVComboBox.SelectedIndex));
+		        mRoot.SetTypeOfHealthFund(mController.GetTypeOfHealthFundEnumStringList().GetEnum(mFrame.TypeOfHealthFundVComboBox.SelectedIndex));
 	        }
 	        // An emptied health fund field clears the link, whatever mOidHealthFund still holds
 	        // from the last search.
@@ -324,14 +324,14 @@ namespace VDEUVRecipient
 	        // The root and history are set only after all their fields are filled from the form.
 	        mBo.SetRoot(mRoot);
 	        mBo.SetHistory(mHistory);
-	        ((SelreRen.Bo.TPBusinessObject)mBo).SetValidFrom(mFrame.ValidFromVDateField.GetVDate());
+	        mBo.SetValidFrom(mFrame.ValidFromVDateField.GetVDate());
 	        // Contacts and notes come from the list states, so SetContactListState and
 	        // SetNoteListState must have been called before the first retrieval.
 	        mBo.SetContacts(mContactListState.GetmBos());
 	        mBo.SetNotes(mNoteListState.GetmBos());
 	        // Records the saved valid-from date on the controller, so that
 	        // UpdateDEUVSenderVComboBox reloads only when the user changes that date.
-	        VDate _validFrom = new VDate(((SelreRen.Bo.TPBusinessObject)mBo).GetValidFrom());
+	        VDate _validFrom = new VDate(mBo.GetValidFrom());
 	        mController.SetmVDate(_validFrom);
         }
         /// <summary>
@@ -435,7 +435,7 @@ namespace VDEUVRecipient
 		        mFrame.DEUVSenderVComboBox.VItems = mDEUVSenderStringList;
 		        // A count of 2 means one sender plus the leading entry; a new recipient then gets
 		        // that sender preselected.
-		        if (((DEUVRecipient)mBo).IsNew() && ((global::VarCom10.TTntStringList)mDEUVSenderStringList).Count == 2)
+		        if (mBo.IsNew() && mDEUVSenderStringList.Count == 2)
 		        {
 			        mFrame.DEUVSenderVComboBox.SelectedIndex = 1;
 		        }
@@ -458,7 +458,7 @@ namespace VDEUVRecipient
 	        }
 	        // Only a new recipient can change its sender, so existing ones keep the list they
 	        // have.
-	        if (((DEUVRecipient)mBo).IsNew())
+	        if (mBo.IsNew())
 	        {
 		        if (mDEUVSenderStringList != null)
 		        {
@@ -490,7 +490,7 @@ namespace VDEUVRecipient
 	        // Union delivery funds relabel the first two file-number fields. The x positions
 	        // differ only to keep the labels right-aligned against their fields for the differing
 	        // text lengths.
-	        if (((VEnumStringList<TypeOfHealthFundEnum>)mController.GetTypeOfHealthFundEnumStringList()).GetEnum(mFrame.TypeOfHealthFundVComboBox.SelectedIndex) == TypeOfHealthFundEnum.VPERSONNEL_TYPEOFHEALTHFUND_ENUM_UNIONVERSAND)
+	        if (mController.GetTypeOfHealthFundEnumStringList().GetEnum(mFrame.TypeOfHealthFundVComboBox.SelectedIndex) == TypeOfHealthFundEnum.VPERSONNEL_TYPEOFHEALTHFUND_ENUM_UNIONVERSAND)
 	        {
 		        mFrame.FileNo1VLabel.Text = "Lfd. Datei-Nr. UNUVS";
 		        mFrame.FileNo1VLabel.Location = new System.Drawing.Point(67, 218);
@@ -509,7 +509,7 @@ namespace VDEUVRecipient
 		        mFrame.FileNo2VLabel.Refresh();
 	        }
 	        // The same number field serves rvBEA for that fund type and DSAK for all others.
-	        if (((VEnumStringList<TypeOfHealthFundEnum>)mController.GetTypeOfHealthFundEnumStringList()).GetEnum(mFrame.TypeOfHealthFundVComboBox.SelectedIndex) == TypeOfHealthFundEnum.VPERSONNEL_TYPEOFHEALTHFUND_ENUM_RVBEA)
+	        if (mController.GetTypeOfHealthFundEnumStringList().GetEnum(mFrame.TypeOfHealthFundVComboBox.SelectedIndex) == TypeOfHealthFundEnum.VPERSONNEL_TYPEOFHEALTHFUND_ENUM_RVBEA)
 	        {
 		        mFrame.FileNumberRVBEAVLabel.Text = "Lfd. Datei-Nr. rvBEA";
 		        mFrame.FileNumberRVBEAVLabel.Location = new System.Drawing.Point(71, 287);

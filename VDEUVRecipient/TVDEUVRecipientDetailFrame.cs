@@ -20,7 +20,7 @@ namespace VDEUVRecipient {
         /// </summary>
         private void HomepageURLVEditPanelButtonClick(object Sender) {
             if (this.mState != null) {
-                ((VarCom10.VState)(this.mState)).DisplayUrlInBrowser(HomepageURLVEditPanel.Text);
+                this.mState.DisplayUrlInBrowser(HomepageURLVEditPanel.Text);
             }
         }
         
@@ -38,7 +38,7 @@ namespace VDEUVRecipient {
         /// </summary>
         private void Change(System.Object Sender) {
             if (this.mState != null) {
-                ((VarCom10.VState)(this.mState)).EnableSave();
+                this.mState.EnableSave();
             }
         }
 
@@ -51,13 +51,13 @@ namespace VDEUVRecipient {
             // Searches only when the text was edited, so tabbing through an unchanged field leaves
             // the selected fund as it is. Exit passes false and the button passes true;
             // SearchHealthFund decides what that means.
-            if ((VarCom10.VState)(this.mState) != null && HealthFundVEditPanel.IsChanged()) {
+            if (this.mState != null && HealthFundVEditPanel.IsChanged()) {
                 this.mState.SearchHealthFund(false);
             }
         }
         
         private void HealthFundVEditPanelButtonClick(object Sender) {
-            if ((VarCom10.VState)(this.mState) != null) {
+            if (this.mState != null) {
                 this.mState.SearchHealthFund(true);
             }
         }
@@ -68,7 +68,7 @@ namespace VDEUVRecipient {
             if (this.mState != null) {
                 this.mState.SetLabelTexts();
                 
-                ((VarCom10.VState)(this.mState)).EnableSave();
+                this.mState.EnableSave();
                 
                 // Clearing runs last, so the chosen health fund is dropped whenever the type
                 // changes. SelectionChangeCommitted fires only on a user pick, not when the index

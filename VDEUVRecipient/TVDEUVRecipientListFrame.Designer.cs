@@ -144,8 +144,8 @@ namespace VDEUVRecipient
       this.StdCompanyNumberVEdit = new VarCom10.TVEdit();
       this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
       this.BaseImageListSmall = 
-        ((ForwardSoftware.Windows.Forms.SharedImageLists) this.sharedImageList11).NewImageList(this.components,
-         ((VarCom10.SharedImageList1)(object) sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
+        this.sharedImageList11.NewImageList(this.components,
+         sharedImageList11.GetSharedImageLists().BaseImageListSmall);
       this.PTopPanel1 = new PComponents.TPTopPanel();
       this.ActionList1 = new VarCom10.TTntActionList(this.components);
       this.HistoryAction = new Burkovsky.Controls.TTntAction();
