@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BaseWrapper;
@@ -117,8 +116,7 @@ namespace VDEUVRecipient
             {
                 // The guard is held for the whole fill and released in the finally block, even
                 // when a lookup throws.
-                Guard guard = new Guard(mDocumentController);
-                lGuard = guard;
+                lGuard = new Guard(mDocumentController);
                 relationship = GetSelected();
                 mRoot.Assign(relationship.GetRoot());
                 mHistory.Assign(relationship.GetHistory());
@@ -177,7 +175,7 @@ namespace VDEUVRecipient
             }
             finally
             {
-                ((IDisposable)lGuard)?.Dispose();
+                lGuard?.Dispose();
             }
         }
         public override void RetrieveData()
