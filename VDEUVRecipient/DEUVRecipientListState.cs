@@ -102,12 +102,12 @@ namespace VDEUVRecipient
         {
             // Fills only the current row (mPos) from the selected recipient; returns without
             // touching the grid when no valid selection exists.
-            DEUVRecipient relationship = null;
+            DEUVRecipient recipient = null;
             DEUVSender lSender = null;
             HealthFund lFund = null;
             Guard lGuard = null;
             mGrid.EditorMode = false;
-            VDate lTempDate = default;
+            VDate lEffectiveUntil = default;
             if (!(IsValid()))
             {
                 return;
@@ -117,28 +117,28 @@ namespace VDEUVRecipient
                 // The guard is held for the whole fill and released in the finally block, even
                 // when a lookup throws.
                 lGuard = new Guard(mDocumentController);
-                relationship = GetSelected();
-                mRoot.Assign(relationship.GetRoot());
-                mHistory.Assign(relationship.GetHistory());
+                recipient = GetSelected();
+                mRoot.Assign(recipient.GetRoot());
+                mHistory.Assign(recipient.GetHistory());
                 mFrame.PTopPanel1.SetKey(mHistory.GetStdCompanyNumber());
                 mFrame.PTopPanel1.SetDescription(mHistory.GetName());
-                mGrid.SetCellValue(1, mPos, relationship.GetEffectiveFrom());
+                mGrid.SetCellValue(1, mPos, recipient.GetEffectiveFrom());
                 // The effective-until date comes back through a ref parameter instead of a return
                 // value.
-                relationship.GetEffectiveUntil(ref lTempDate);
-                mGrid.SetCellValue(2, mPos, lTempDate);
-                mGrid.SetCellValue(3, mPos, relationship.GetInternalValidFrom());
-                mGrid.SetCellValue(4, mPos, relationship.GetValidUntil());
+                recipient.GetEffectiveUntil(ref lEffectiveUntil);
+                mGrid.SetCellValue(2, mPos, lEffectiveUntil);
+                mGrid.SetCellValue(3, mPos, recipient.GetInternalValidFrom());
+                mGrid.SetCellValue(4, mPos, recipient.GetValidUntil());
                 mGrid.SetCellValue(0, mPos, mHistory.GetName());
 
                 // determine the necessary data for the DEUVSender and HealthFund
                 if (mRoot.GetOidDEUVSender().Length > 0)
                 {
-                    string str = mRoot.GetOidDEUVSender();
-                    VDate temp = VDate.MAXDATE;
+                    string oid = mRoot.GetOidDEUVSender();
+                    VDate maxDate = VDate.MAXDATE;
                     // MAXDATE is passed as both dates of the lookup, and the sender object is
                     // disposed as soon as its name is read.
-                    using (lSender = new DEUVSender(DEUVSender.GetObjectFromObjectId(str, temp, temp)))
+                    using (lSender = new DEUVSender(DEUVSender.GetObjectFromObjectId(oid, maxDate, maxDate)))
                     {
                         mGrid.SetCellValue(5, mPos, lSender.GetHistory().GetName());
                     }
@@ -151,9 +151,9 @@ namespace VDEUVRecipient
                 // the root.
                 if (mHistory.GetOidHealthFund().Length > 0)
                 {
-                    string str = mHistory.GetOidHealthFund();
-                    VDate temp = VDate.MAXDATE;
-                    using (lFund = new HealthFund(HealthFund.GetObjectFromObjectId(str, temp, temp)))
+                    string oid = mHistory.GetOidHealthFund();
+                    VDate maxDate = VDate.MAXDATE;
+                    using (lFund = new HealthFund(HealthFund.GetObjectFromObjectId(oid, maxDate, maxDate)))
                     {
                         mGrid.SetCellValue(6, mPos, lFund.GetHealthFundTP().GetShortDescription());
                     }
@@ -163,7 +163,7 @@ namespace VDEUVRecipient
                 }
 
                 // A new recipient has no fund type yet, so the ALL entry is shown in its place.
-                if (relationship.IsNew())
+                if (recipient.IsNew())
                 {
                     mGrid.SetCellValue(7, mPos, mController.GetTypeOfHealthFundEnumStringList().GetString(TypeOfHealthFundEnum.VPERSONNEL_TYPEOFHEALTHFUND_ENUM_ALL));
                 }
@@ -180,7 +180,7 @@ namespace VDEUVRecipient
         }
         public override void RetrieveData()
         {
-            VDate temp = null;
+            VDate validFrom = null;
 
             mGrid.HideInplaceEdit();
             mGrid.EditorMode = false;
@@ -194,10 +194,10 @@ namespace VDEUVRecipient
             // becomes the controller's date.
             if (mChanged)
             {
-                DEUVRecipient relationship = GetSelected();
-                relationship.SetValidFrom(mGrid.GetCellValueAsVDate(3, mPos));
-                temp = new VDate(mGrid.GetCellValueAsVDate(3, mPos));
-                mController.SetmVDate(temp);
+                DEUVRecipient recipient = GetSelected();
+                recipient.SetValidFrom(mGrid.GetCellValueAsVDate(3, mPos));
+                validFrom = new VDate(mGrid.GetCellValueAsVDate(3, mPos));
+                mController.SetmVDate(validFrom);
             }
         }
         public override void Create()
