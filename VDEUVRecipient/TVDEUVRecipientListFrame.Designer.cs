@@ -75,7 +75,7 @@ namespace VDEUVRecipient
 			mState = state;
 		}
 		
-    private void  dw() 
+    private void  DisposeComponents() 
 		{
 			if (components != null) 
 			{
@@ -89,7 +89,7 @@ namespace VDEUVRecipient
 			{
 				try
 				{
-					dw();
+					DisposeComponents();
 				}
 				finally
 				{
