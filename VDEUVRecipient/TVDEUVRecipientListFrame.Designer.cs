@@ -104,16 +104,10 @@ namespace VDEUVRecipient
 		
     private void  InitializeComponent() 
 		{
-      DataGridViewColumn[] Grid_column_newArray =  null;
-      DataGridViewCellStyle AlternatingRowsDefaultCellStyle_temporaryVar =  null;
-      ToolStripItem[] AdditionalMenuControls_temporaryVar =  null;
-      ComponentResourceManager resources = null;
-      
-      
       this.components = new System.ComponentModel.Container();
 
-      AlternatingRowsDefaultCellStyle_temporaryVar = new DataGridViewCellStyle();
-      resources = new System.ComponentModel.ComponentResourceManager(typeof(TVDEUVRecipientListFrame));
+      DataGridViewCellStyle alternatingRowsStyle = new DataGridViewCellStyle();
+      ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TVDEUVRecipientListFrame));
       this.Panel_Aligner = new VarCom10.TVPanel();
       this.Grid = new VarCom10.VStateGrid();
       this.Grid_column_0 = new VarCom10.VDataGridEditColumn();
@@ -181,21 +175,19 @@ namespace VDEUVRecipient
       // 
       this.Grid.AdditionalExcelInfo = null;
       this.Grid.AdvanceOnEnter = true;
-      AlternatingRowsDefaultCellStyle_temporaryVar.BackColor = SystemColors.Info;
-      AlternatingRowsDefaultCellStyle_temporaryVar.Font = new System.Drawing.Font
+      alternatingRowsStyle.BackColor = SystemColors.Info;
+      alternatingRowsStyle.Font = new System.Drawing.Font
                                                             ("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 
                                                              (Byte) (0));
-      this.Grid.AlternatingRowsDefaultCellStyle = AlternatingRowsDefaultCellStyle_temporaryVar;
+      this.Grid.AlternatingRowsDefaultCellStyle = alternatingRowsStyle;
       this.Grid.BackgroundColor = SystemColors.Control;
       this.Grid.ColumnHidden = ((System.Collections.Specialized.StringCollection)(resources.GetObject
                                                                                     ("Grid.ColumnHidden")));
       this.Grid.ColumnHide = ((System.Collections.Specialized.StringCollection)(resources.GetObject
                                                                                   ("Grid.ColumnHide")));
-      DataGridViewColumn[] Grid_column_newArray0 = {Grid_column_0, Grid_column_1, Grid_column_2, Grid_column_3,
+      this.Grid.Columns.AddRange(new DataGridViewColumn[] {Grid_column_0, Grid_column_1, Grid_column_2, Grid_column_3,
                                                      Grid_column_4, Grid_column_5, Grid_column_6, Grid_column_7,
-                                                     Grid_column_8};
-      Grid_column_newArray = Grid_column_newArray0;
-      this.Grid.Columns.AddRange(Grid_column_newArray);
+                                                     Grid_column_8});
       this.Grid.ContextMenuStrip = this.TablePopupMenu;
       this.Grid.Dock = DockStyle.Fill;
       this.Grid.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
@@ -273,13 +265,12 @@ namespace VDEUVRecipient
       // 
       // TablePopupMenu
       // 
-      AdditionalMenuControls_temporaryVar = new ToolStripItem[5];
-      AdditionalMenuControls_temporaryVar[0] = this.AktuellwirksameWerte1;
-      AdditionalMenuControls_temporaryVar[1] = this.KompletteHistorie1;
-      AdditionalMenuControls_temporaryVar[2] = this.New1;
-      AdditionalMenuControls_temporaryVar[3] = this.Detail1;
-      AdditionalMenuControls_temporaryVar[4] = this.Delete1;
-      this.TablePopupMenu.Items.AddRange(AdditionalMenuControls_temporaryVar);
+      this.TablePopupMenu.Items.AddRange(new ToolStripItem[] {
+      this.AktuellwirksameWerte1,
+      this.KompletteHistorie1,
+      this.New1,
+      this.Detail1,
+      this.Delete1});
       this.TablePopupMenu.Name = "TablePopupMenu";
       this.TablePopupMenu.Size = new Size(199, 114);
       // 
