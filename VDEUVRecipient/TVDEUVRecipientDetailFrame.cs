@@ -1280,10 +1280,7 @@ namespace VDEUVRecipient {
 
         private void DisposeComponents() {
             if (this.components != null) {
-                System.IDisposable disposable = this.components;
-                if (disposable != null) {
-                    disposable.Dispose();
-                }
+                this.components.Dispose();
             }
         } 
         #endregion
