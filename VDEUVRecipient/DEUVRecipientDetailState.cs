@@ -351,8 +351,7 @@ namespace VDEUVRecipient
         /// </summary>
         public void DisplayEmailInBrowser(String mailto)
 	    {
-		    TVMailer _mailer = null;
-		    _mailer = new TVMailer();
+		    TVMailer _mailer = new TVMailer();
 		    _mailer.ToAddress = mailto;
 		    try
 		    {

@@ -252,11 +252,8 @@ namespace VDEUVRecipient
         /// </summary>
         public List<DEUVRecipientFilter> GetFilter()
         {
-            DEUVRecipientFilter fi;
-            List<DEUVRecipientFilter> result = null;
-            fi = null;
-            result = new List<DEUVRecipientFilter>();
-            fi = new DEUVRecipientFilter();
+            List<DEUVRecipientFilter> result = new List<DEUVRecipientFilter>();
+            DEUVRecipientFilter fi = new DEUVRecipientFilter();
             // Index 0 of the sender combo is the no-filter entry.
             if (mFrame.DEUVSenderVComboBox.SelectedIndex > 0)
             {
@@ -295,8 +292,7 @@ namespace VDEUVRecipient
         public override void GetActiveBos()
         {
             Sortierung sortierung = default;
-            List<DEUVRecipientFilter> fVec = null;
-            fVec = GetFilter();
+            List<DEUVRecipientFilter> fVec = GetFilter();
             // The sort order and the filter list are released even when the query throws.
             DEUVRecipientController.GetSortierung(ref sortierung);
             try
@@ -341,8 +337,7 @@ namespace VDEUVRecipient
         public override VCellFormatter GridGetCellFormatter(int col, int row)
         {
             VCellFormatter result;
-            VDateCellFormatter lVdate = null;
-            lVdate = new VDateCellFormatter();
+            VDateCellFormatter lVdate = new VDateCellFormatter();
             switch (col)
             {
                 case 1:
