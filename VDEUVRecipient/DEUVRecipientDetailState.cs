@@ -409,9 +409,9 @@ namespace VDEUVRecipient
 	        mFrame.NameVEdit.Text = "";
 	        mOidHealthFund = "";
 	        mFrame.StdCompanyNumberVEdit.Text = "";
-	        using (PostalAddress _PostalAddress = new PostalAddress())
+	        using (PostalAddress _address = new PostalAddress())
 	        {
-		        mFrame.PAddressPanel1.SetPostalAddress(_PostalAddress);
+		        mFrame.PAddressPanel1.SetPostalAddress(_address);
 	        }
         }
         /// <summary>

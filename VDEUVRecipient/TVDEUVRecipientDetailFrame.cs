@@ -80,15 +80,15 @@ namespace VDEUVRecipient {
 
         #region Erzeugung
         public TVDEUVRecipientDetailFrame() {
-            bool IsDone = false;
+            bool done = false;
             // If InitializeComponent throws, the half-built control is disposed here and the
             // exception still propagates to the caller.
             try {
                 InitializeComponent();
-                IsDone = true;
+                done = true;
             }
             finally {
-                if (!IsDone) {
+                if (!done) {
                     base.Dispose(true);
                 }
             }
