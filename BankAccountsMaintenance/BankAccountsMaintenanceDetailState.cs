@@ -12,8 +12,7 @@ namespace BankAccountsMaintenance
     using VarCom10;
 
     public partial class BankAccountsMaintenanceDetailState : VarCom10.VNewDetailState<PersonalAccWrapper.BankAccount, VarCom10.EmptyData>
-    {// GENERATED
-     // GENERATED
+    {
         public PersonalAccWrapper.BankAccount mShadowBo;
         /// <summary>
         /// The same controller is also passed to the base constructor, which keeps it for the

@@ -9,12 +9,10 @@ namespace BankAccountsMaintenance
 {
     public partial class BankAccountsMaintenanceDetailState
     {
-        //GENERATED
         private TVBankAccountsMaintenanceDetailFrame mFrame;
-        //GENERATED
         public BankAccountsMaintenanceDetailState(TVBankAccountsMaintenanceDetailFrame frame, BankAccountsMaintenanceController controller, VarCom10.DataSource<PersonalAccWrapper.BankAccount, VarCom10.EmptyData> data_source)
             : base(controller, data_source)
-        {//GENERATED
+        {
             // The frame is stored first because GetTranslator reads the translator from it, and
             // the translator is used further down in this constructor.
             this.mFrame = frame;
@@ -79,10 +77,8 @@ namespace BankAccountsMaintenance
                     // The country list comes from the document controller by name, not from a new
                     // instance. Both country combos share this one list.
                     System.String other_l = "CountryShortStringList";
-                    //GENERATED
 
                     this.mCountryShortStringList = (FrameworkStringLists.CountryShortStringList)this.mDocumentController.GetStringList(ref other_l);
-                    //GENERATED
                     this.mFrame.CountryComboBox.VItems = this.mCountryShortStringList;
                     // The bank country combo and the address country combo use the same list
                     // object. GetCountryIndexAndUpdateComboBoxes has to reassign it to both.
@@ -101,7 +97,6 @@ namespace BankAccountsMaintenance
                 }
                 catch (BaseWrapper.VException exception_l)
                 {
-                    //GENERATED
                     this.mDocumentController.ShowException(exception_l);
                 }
 
@@ -140,7 +135,6 @@ namespace BankAccountsMaintenance
                 }
                 catch (BaseWrapper.VException exception_l)
                 {
-                    //GENERATED
                     this.mDocumentController.ShowException(exception_l);
                 }
                 finally
@@ -170,7 +164,6 @@ namespace BankAccountsMaintenance
                 }
                 catch (BaseWrapper.VException exception_l)
                 {
-                    //GENERATED
                     this.mDocumentController.ShowException(exception_l);
                 }
                 finally
@@ -221,15 +214,14 @@ namespace BankAccountsMaintenance
             }
         }
 
-        //GENERATED
         private void Dispose_CreatorGenerated()
-        {//GENERATED
+        {
             System.IDisposable disposable_l;
 
             // The frame is detached from this state first, so frame callbacks that run during
             // teardown do not reach a half-disposed state.
             mFrame.SetState(null);
-            {//GENERATED
+            {
                 if (this.mTransactionDateTypeStrings != null) this.mTransactionDateTypeStrings.Dispose();
                 if (this.mStateHelper != null) this.mStateHelper.Dispose();
                 if (this.mPaymentExportFormatStringList != null) this.mPaymentExportFormatStringList.Dispose();
@@ -254,17 +246,16 @@ namespace BankAccountsMaintenance
                 disposable_l = this.mShadowBo as System.IDisposable;
                 if (disposable_l != null) disposable_l.Dispose();
             }
-            {//GENERATED
+            {
                 this.mShadowBo = null;
             }
-            {//GENERATED
+            {
                 // delVec releases the charge items and takes a reference to the field.
                 // mOtherCharges is expected to be cleared or set to null by this call.
                 VarCom10.NetHelpers.delVec(ref this.mOtherCharges);
             }
         }
 
-        //GENERATED
         public override VarCom10.TVTranslator GetTranslator()
         {
             // All translation goes through the frame's translator. If the frame is not set, this
@@ -441,7 +432,6 @@ namespace BankAccountsMaintenance
             }
         }
 
-        //GENERATED
         public override void EndLocaleUpdate()
         {
             // Labels whose text depends on the locale are refreshed once a language change has
@@ -449,7 +439,6 @@ namespace BankAccountsMaintenance
             UpdateReferenceLabels();
         }
 
-        //GENERATED
         public override void TranslationStarted()
         {
             // Clearing a combo's items loses its selection. The index is saved first and restored
@@ -479,7 +468,6 @@ namespace BankAccountsMaintenance
             this.mFrame.TransactionDateVComboBox.SelectedIndex = index_l;
         }
 
-        //GENERATED
         public void DisplayEmailInBrowser(System.String mailto)
         {
             VarCom10.TVMailer mailer = null;
@@ -506,7 +494,6 @@ namespace BankAccountsMaintenance
             if (mailer != null) mailer.Dispose();
         }
 
-        //GENERATED
         public void GenerateSEPADataChanged()
         {
             // SEPA express direct debit depends on SEPA generation. Turning SEPA off also unchecks
@@ -543,7 +530,6 @@ namespace BankAccountsMaintenance
             {
                 PersonalAccWrapper.BankAccountTypeEnum accountType_l;
                 accountType_l = this.mAccountTypeStringList.GetEnum(this.mFrame.AccountTypeComboBox.SelectedIndex);
-                //GENERATED
                 if (accountType_l == PersonalAccWrapper.BankAccountTypeEnum.CASH)
                 {
                     assetCategory_l = NomledgerWrapper.AssetEnum.CASH;
@@ -558,7 +544,6 @@ namespace BankAccountsMaintenance
                 return;
             }
 
-            //GENERATED
             this.GetLedger(out ledger_l);
             // The ledger is a new instance each time, and it is disposed even when the dialog
             // throws.
@@ -570,7 +555,6 @@ namespace BankAccountsMaintenance
             {
                 ledger_l.Dispose();
             }
-            //GENERATED
 
             if (returnedButton_l == DialogResult.OK && this.mSelectAccount.GetSelectedAccount() != null)
             {
@@ -579,7 +563,6 @@ namespace BankAccountsMaintenance
                 if (this.mShadowBo.NominalAccount.IsEqual(mSelectAccount.GetSelectedAccount()) == false)
                 {
                     this.EnableSave();
-                    //GENERATED
                     if (this.mAccountTypeStringList.GetEnum(this.mFrame.AccountTypeComboBox.SelectedIndex) != PersonalAccWrapper.BankAccountTypeEnum.CASH)
                     {
                         // Here AccountTypeComboBox.SelectedIndex is read without a -1 check.
@@ -612,7 +595,6 @@ namespace BankAccountsMaintenance
                 // normalises the code shown in the edit field.
                 this.mShadowBo.NominalAccount = this.mSelectAccount.GetSelectedAccount();
                 this.mFrame.NCodeOfBankAccountEdit.Text = this.mSelectAccount.GetSelectedAccount().GetCode().ToString();
-                //GENERATED
             }
         }
 
@@ -662,7 +644,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -707,30 +688,25 @@ namespace BankAccountsMaintenance
             // the dialog was open is then included in what gets written back.
             accountType_l = this.mShadowBo.AccountType;
 
-            //GENERATED
             setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
             switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                         break;
                     }
                 case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                         break;
                     }
                 default: break;
             }
 
-            //GENERATED
             //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
             reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 // When the user confirms with no account chosen, the link is cleared and the save
@@ -757,7 +733,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (reconciliation_l.HasBankCharges)
                 {
                     this.mFrame.BankChargesEdit.Text = reconciliation_l.BankCharges.GetCode().ToString();
@@ -765,14 +740,12 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     reconciliation_l.BankCharges = null;
                     this.mFrame.BankChargesEdit.Text = "";
                     this.mFrame.BankChargesStaticText.Caption = "";
                 }
             }
 
-            //GENERATED
             setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
             // The updated reconciliation goes back into the setting, and the setting goes back
@@ -836,7 +809,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -876,30 +848,25 @@ namespace BankAccountsMaintenance
 
             accountType_l = this.mShadowBo.AccountType;
 
-            //GENERATED
             setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
             switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                         break;
                     }
                 case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                         break;
                     }
                 default: break;
             }
 
-            //GENERATED
             //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
             reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -922,7 +889,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (reconciliation_l.HasReceiptInCirculation)
                 {
                     this.mFrame.ReceiptInCirculationEdit.Text = reconciliation_l.ReceiptInCirculation.GetCode().ToString();
@@ -930,14 +896,12 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     reconciliation_l.ReceiptInCirculation = null;
                     this.mFrame.ReceiptInCirculationEdit.Text = "";
                     this.mFrame.ReceiptInCirculationStaticText.Caption = "";
                 }
             }
 
-            //GENERATED
             setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
             switch (accountType_l)
@@ -998,7 +962,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -1038,30 +1001,25 @@ namespace BankAccountsMaintenance
 
             accountType_l = this.mShadowBo.AccountType;
 
-            //GENERATED
             setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
             switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                         break;
                     }
                 case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                         break;
                     }
                 default: break;
             }
 
-            //GENERATED
             //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
             reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -1084,7 +1042,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (reconciliation_l.HasChequePayment)
                 {
                     this.mFrame.ChequePaymentVEditPanel.Text = reconciliation_l.ChequePayment.GetCode().ToString();
@@ -1098,7 +1055,6 @@ namespace BankAccountsMaintenance
                 }
             }
 
-            //GENERATED
             setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
             switch (accountType_l)
@@ -1157,7 +1113,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -1197,30 +1152,25 @@ namespace BankAccountsMaintenance
 
             accountType_l = this.mShadowBo.AccountType;
 
-            //GENERATED
             setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
             switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                         break;
                     }
                 case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                         break;
                     }
                 default: break;
             }
 
-            //GENERATED
             //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
             reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -1243,7 +1193,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (reconciliation_l.HasChequeReceipt)
                 {
                     this.mFrame.ChequeReceiptVEditPanel.Text = reconciliation_l.ChequeReceipt.GetCode().ToString();
@@ -1251,14 +1200,12 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     reconciliation_l.ChequeReceipt = null;
                     this.mFrame.ChequeReceiptVEditPanel.Text = "";
                     this.mFrame.ChequeReceiptPanel.Caption = "";
                 }
             }
 
-            //GENERATED
             setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
             switch (accountType_l)
@@ -1329,7 +1276,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -1389,30 +1335,25 @@ namespace BankAccountsMaintenance
 
                     accountType_l = this.mShadowBo.AccountType;
 
-                    //GENERATED
                     setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
                     switch (accountType_l)
                     {
                         case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                             {
-                                //GENERATED
                                 setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                                 break;
                             }
                         case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                             {
-                                //GENERATED
                                 setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                                 break;
                             }
                         default: break;
                     }
 
-                    //GENERATED
                     //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                     reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-                    //GENERATED
                     if (returnedButton_l == DialogResult.OK)
                     {
                         if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -1435,7 +1376,6 @@ namespace BankAccountsMaintenance
                     }
                     else
                     {
-                        //GENERATED
                         if (reconciliation_l.HasBillOfExchangePayment)
                         {
                             this.mFrame.BillOfExchangePaymentVEditPanel.Text = reconciliation_l.BillOfExchangePayment.GetCode().ToString();
@@ -1443,14 +1383,12 @@ namespace BankAccountsMaintenance
                         }
                         else
                         {
-                            //GENERATED
                             reconciliation_l.BillOfExchangePayment = null;
                             this.mFrame.BillOfExchangePaymentVEditPanel.Text = "";
                             this.mFrame.BillOfExchangePaymentPanel.Caption = "";
                         }
                     }
 
-                    //GENERATED
                     setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
                     switch (accountType_l)
@@ -1529,7 +1467,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -1584,30 +1521,25 @@ namespace BankAccountsMaintenance
 
                     accountType_l = this.mShadowBo.AccountType;
 
-                    //GENERATED
                     setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
                     switch (accountType_l)
                     {
                         case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                             {
-                                //GENERATED
                                 setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                                 break;
                             }
                         case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                             {
-                                //GENERATED
                                 setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                                 break;
                             }
                         default: break;
                     }
 
-                    //GENERATED
                     //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                     reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-                    //GENERATED
                     if (returnedButton_l == DialogResult.OK)
                     {
                         if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -1630,7 +1562,6 @@ namespace BankAccountsMaintenance
                     }
                     else
                     {
-                        //GENERATED
                         if (reconciliation_l.HasBillOfExchangeReceipt)
                         {
                             this.mFrame.BillOfExchangeReceiptVEditPanel.Text = reconciliation_l.BillOfExchangeReceipt.GetCode().ToString();
@@ -1638,14 +1569,12 @@ namespace BankAccountsMaintenance
                         }
                         else
                         {
-                            //GENERATED
                             reconciliation_l.BillOfExchangeReceipt = null;
                             this.mFrame.BillOfExchangeReceiptVEditPanel.Text = "";
                             this.mFrame.BillOfExchangeReceiptPanel.Caption = "";
                         }
                     }
 
-                    //GENERATED
                     setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
                     switch (accountType_l)
@@ -1716,7 +1645,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -1755,30 +1683,25 @@ namespace BankAccountsMaintenance
 
             accountType_l = this.mShadowBo.AccountType;
 
-            //GENERATED
             setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
             switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                         break;
                     }
                 case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                         break;
                     }
                 default: break;
             }
 
-            //GENERATED
             //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
             reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -1801,7 +1724,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (reconciliation_l.HasBSIPostingsWithoutMatch)
                 {
                     this.mFrame.BSIPostingsWithoutMatchVEditPanel.Text = reconciliation_l.BSIPostingsWithoutMatch.GetCode().ToString();
@@ -1809,14 +1731,12 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     reconciliation_l.BSIPostingsWithoutMatch = null;
                     this.mFrame.BSIPostingsWithoutMatchVEditPanel.Text = "";
                     this.mFrame.BSIPostingsWithoutMatchPanel.Caption = "";
                 }
             }
 
-            //GENERATED
             setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
             switch (accountType_l)
@@ -1877,7 +1797,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -1916,30 +1835,25 @@ namespace BankAccountsMaintenance
 
             accountType_l = this.mShadowBo.AccountType;
 
-            //GENERATED
             setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
             switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                         break;
                     }
                 case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                         break;
                     }
                 default: break;
             }
 
-            //GENERATED
             //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
             reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -1962,7 +1876,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (reconciliation_l.HasBSIPostings)
                 {
                     this.mFrame.BSIPostingsVEditPanel.Text = reconciliation_l.BSIPostings.GetCode().ToString();
@@ -1970,14 +1883,12 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     reconciliation_l.BSIPostings = null;
                     this.mFrame.BSIPostingsVEditPanel.Text = "";
                     this.mFrame.BSIPostingsPanel.Caption = "";
                 }
             }
 
-            //GENERATED
             setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
             switch (accountType_l)
@@ -2038,7 +1949,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -2077,30 +1987,25 @@ namespace BankAccountsMaintenance
 
             accountType_l = this.mShadowBo.AccountType;
 
-            //GENERATED
             setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
             switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                         break;
                     }
                 case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                         break;
                     }
                 default: break;
             }
 
-            //GENERATED
             //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
             reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -2123,7 +2028,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (reconciliation_l.HasAdvicePosting)
                 {
                     this.mFrame.AdvicePostingVEditPanel.Text = reconciliation_l.AdvicePosting.GetCode().ToString();
@@ -2131,14 +2035,12 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     reconciliation_l.AdvicePosting = null;
                     this.mFrame.AdvicePostingVEditPanel.Text = "";
                     this.mFrame.AdvicePostingPanel.Caption = "";
                 }
             }
 
-            //GENERATED
             setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
             switch (accountType_l)
@@ -2197,7 +2099,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -2237,30 +2138,25 @@ namespace BankAccountsMaintenance
 
             accountType_l = this.mShadowBo.AccountType;
 
-            //GENERATED
             setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
             switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                         break;
                     }
                 case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                         break;
                     }
                 default: break;
             }
 
-            //GENERATED
             //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
             reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -2283,7 +2179,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (reconciliation_l.HasPaymentInCirculation)
                 {
                     this.mFrame.PaymentInCirculationEdit.Text = reconciliation_l.PaymentInCirculation.GetCode().ToString();
@@ -2291,14 +2186,12 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     reconciliation_l.PaymentInCirculation = null;
                     this.mFrame.PaymentInCirculationEdit.Text = "";
                     this.mFrame.PaymentInCirculationStaticText.Caption = "";
                 }
             }
 
-            //GENERATED
             setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
             switch (accountType_l)
@@ -2359,7 +2252,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -2399,30 +2291,25 @@ namespace BankAccountsMaintenance
 
             accountType_l = this.mShadowBo.AccountType;
 
-            //GENERATED
             setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
             switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                         break;
                     }
                 case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                         break;
                     }
                 default: break;
             }
 
-            //GENERATED
             //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
             reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -2445,7 +2332,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (reconciliation_l.HasForeignPayment)
                 {
                     this.mFrame.ForeignPaymentEdit.Text = reconciliation_l.ForeignPayment.GetCode().ToString();
@@ -2453,14 +2339,12 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     reconciliation_l.ForeignPayment = null;
                     this.mFrame.ForeignPaymentEdit.Text = "";
                     this.mFrame.ForeignPaymentStaticText.Caption = "";
                 }
             }
 
-            //GENERATED
             setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
             switch (accountType_l)
@@ -2520,7 +2404,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -2560,30 +2443,25 @@ namespace BankAccountsMaintenance
 
             accountType_l = this.mShadowBo.AccountType;
 
-            //GENERATED
             setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
             switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                         break;
                     }
                 case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                         break;
                     }
                 default: break;
             }
 
-            //GENERATED
             //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
             reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -2606,7 +2484,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (reconciliation_l.HasInterestOnLongTermLoans)
                 {
                     this.mFrame.InterestOnLongTermLoansEdit.Text = reconciliation_l.InterestOnLongTermLoans.GetCode().ToString();
@@ -2614,14 +2491,12 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     reconciliation_l.InterestOnLongTermLoans = null;
                     this.mFrame.InterestOnLongTermLoansEdit.Text = "";
                     this.mFrame.InterestOnLongTermLoansStaticText.Caption = "";
                 }
             }
 
-            //GENERATED
             setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
             switch (accountType_l)
@@ -2682,7 +2557,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -2722,30 +2596,25 @@ namespace BankAccountsMaintenance
 
             accountType_l = this.mShadowBo.AccountType;
 
-            //GENERATED
             setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
             switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                         break;
                     }
                 case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                         break;
                     }
                 default: break;
             }
 
-            //GENERATED
             //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
             reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -2768,7 +2637,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (reconciliation_l.HasInterestOnOverdraw)
                 {
                     this.mFrame.InterestOnOverdrawEdit.Text = reconciliation_l.InterestOnOverdraw.GetCode().ToString();
@@ -2776,14 +2644,12 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     reconciliation_l.InterestOnOverdraw = null;
                     this.mFrame.InterestOnOverdrawEdit.Text = "";
                     this.mFrame.InterestOnOverdrawStaticText.Caption = "";
                 }
             }
 
-            //GENERATED
             setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
             switch (accountType_l)
@@ -2844,7 +2710,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -2884,30 +2749,25 @@ namespace BankAccountsMaintenance
 
             accountType_l = this.mShadowBo.AccountType;
 
-            //GENERATED
             setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
             switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                         break;
                     }
                 case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                         break;
                     }
                 default: break;
             }
 
-            //GENERATED
             //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
             reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -2930,7 +2790,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (reconciliation_l.HasInterestGain)
                 {
                     this.mFrame.InterestGainEdit.Text = reconciliation_l.InterestGain.GetCode().ToString();
@@ -2938,14 +2797,12 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     reconciliation_l.InterestGain = null;
                     this.mFrame.InterestGainEdit.Text = "";
                     this.mFrame.InterestGainStaticText.Caption = "";
                 }
             }
 
-            //GENERATED
             setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
             switch (accountType_l)
@@ -3006,7 +2863,6 @@ namespace BankAccountsMaintenance
                     default: break;
                 }
 
-                //GENERATED
                 //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
                 oldReconciliation_l = settings_l.ReconciliationAndRevaluationProp;
 
@@ -3046,30 +2902,25 @@ namespace BankAccountsMaintenance
 
             accountType_l = this.mShadowBo.AccountType;
 
-            //GENERATED
             setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting();
             switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.BANK:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.GiroSetting);
                         break;
                     }
                 case PersonalAccWrapper.BankAccountTypeEnum.DEPOSIT:
                     {
-                        //GENERATED
                         setting_l = new PersonalAccWrapper.SpecificGiroAndDepositSetting(this.mShadowBo.DepositSetting);
                         break;
                     }
                 default: break;
             }
 
-            //GENERATED
             //take the old reconciliationAndRevaluation (for other changes that may have been done in the meantime)
             reconciliation_l = setting_l.ReconciliationAndRevaluationProp;
 
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -3092,7 +2943,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (reconciliation_l.HasInterestLoss)
                 {
                     this.mFrame.InterestLossEdit.Text = reconciliation_l.InterestLoss.GetCode().ToString();
@@ -3100,14 +2950,12 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     reconciliation_l.InterestLoss = null;
                     this.mFrame.InterestLossEdit.Text = "";
                     this.mFrame.InterestLossStaticText.Caption = "";
                 }
             }
 
-            //GENERATED
             setting_l.ReconciliationAndRevaluationProp = reconciliation_l;
 
             switch (accountType_l)
@@ -3144,7 +2992,6 @@ namespace BankAccountsMaintenance
                 return;
             }
 
-            //GENERATED
             this.GetLedger(out ledger_l);
             DialogResult returnedButton_l;
             try
@@ -3157,7 +3004,6 @@ namespace BankAccountsMaintenance
             {
                 ledger_l.Dispose();
             }
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -3180,7 +3026,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (this.mShadowBo.HasRevaluationGain)
                 {
                     mFrame.RevaluationGainEdit.Text = mShadowBo.RevaluationGain.GetCode().ToString();
@@ -3188,7 +3033,6 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     this.mShadowBo.RevaluationGain = null;
                     this.mFrame.RevaluationGainEdit.Text = "";
                     this.mFrame.RevaluationGainStaticText.Caption = "";
@@ -3212,7 +3056,6 @@ namespace BankAccountsMaintenance
                 return;
             }
 
-            //GENERATED
             this.GetLedger(out ledger_l);
             DialogResult returnedButton_l;
             try
@@ -3224,7 +3067,6 @@ namespace BankAccountsMaintenance
             {
                 ledger_l.Dispose();
             }
-            //GENERATED
             if (returnedButton_l == DialogResult.OK)
             {
                 if (this.mSelectAccount.GetSelectedAccount() != null)
@@ -3247,7 +3089,6 @@ namespace BankAccountsMaintenance
             }
             else
             {
-                //GENERATED
                 if (this.mShadowBo.HasRevaluationLoss)
                 {
                     mFrame.RevaluationLossEdit.Text = mShadowBo.RevaluationLoss.GetCode().ToString();
@@ -3255,7 +3096,6 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     this.mShadowBo.RevaluationLoss = null;
                     this.mFrame.RevaluationLossEdit.Text = "";
                     this.mFrame.RevaluationLossStaticText.Caption = "";
@@ -3306,7 +3146,6 @@ namespace BankAccountsMaintenance
             returnedButton_l = DialogResult.None;
             try
             {
-                //GENERATED
                 this.GetLedger(out ledger_l);
                 try
                 {
@@ -3324,7 +3163,6 @@ namespace BankAccountsMaintenance
             }
             catch (BaseWrapper.VException error_l)
             {
-                //GENERATED
                 this.GeneralExceptionHandler(error_l);
                 gettingAccount = false;
                 return;
@@ -3332,7 +3170,6 @@ namespace BankAccountsMaintenance
 
             if (returnedButton_l == DialogResult.OK)
             {
-                //GENERATED
                 if (this.mSelectAccount.GetSelectedAccount() != null)
                 {
                     valid = true;
@@ -3447,7 +3284,6 @@ namespace BankAccountsMaintenance
                 }
                 else
                 {
-                    //GENERATED
                     this.mFrame.ChargesGrid.Empty();
                 }
                 // The item is disposed before it is removed from the list, so no live reference to
@@ -3460,7 +3296,6 @@ namespace BankAccountsMaintenance
             {
                 guard_l.Dispose();
             }
-            //GENERATED
             this.mFrame.ChargesGrid.EndUpdate();
             mFrame.ChargesGrid.Repaint(FIELD_OTHERCHARGE_NCODE);
 
@@ -3544,22 +3379,21 @@ namespace BankAccountsMaintenance
             return true;
         }
 
-        //GENERATED
         public void AgreementsGridGetFormat(int column, int row, ref VFormatType Format, ref int DecimalPlaces)
-        {//GENERATED
+        {
             if (column == (int)PersonalAccWrapper.BankAccountAgreementIndexEnum.BAAGRS_DATUM)
-            {//GENERATED
+            {
                 Format = VFormatType.CTY_DATE;
             }
             else if (column == (int)PersonalAccWrapper.BankAccountAgreementIndexEnum.BAAGRS_SPESEN)
-            {//GENERATED
+            {
                 Format = VFormatType.CTY_NUMERIC;
                 // The base currency's DecimalPlaces is negated and then limited to 0 or more. So
                 // the result is nonzero only when DecimalPlaces is negative. For example, -2 gives
                 // 2, while 2 gives 0.
                 DecimalPlaces = -GetBaseCurrency().DecimalPlaces;
                 if (DecimalPlaces < 0)
-                {//GENERATED
+                {
                     DecimalPlaces = 0;
                 }
             }
@@ -3572,12 +3406,11 @@ namespace BankAccountsMaintenance
                     case (int)PersonalAccWrapper.BankAccountAgreementIndexEnum.BAAGRS_KONZERN:
                     case (int)PersonalAccWrapper.BankAccountAgreementIndexEnum.BAAGRS_MAIN:
                     case (int)PersonalAccWrapper.BankAccountAgreementIndexEnum.BAAGRS_DUMMY:
-                        {//GENERATED
-                            //GENERATED
+                        {
                             Format = VFormatType.CTY_NUMERIC;
                             DecimalPlaces = -GetBaseCurrency().DecimalPlaces;
                             if (DecimalPlaces < 0)
-                            {//GENERATED
+                            {
                                 DecimalPlaces = 0;
                             }
                             break;
@@ -3588,25 +3421,25 @@ namespace BankAccountsMaintenance
         }
 
         public void ForwardContractsGridGetFormat(int column, int row, ref VFormatType Format, ref int DecimalPlaces)
-        {//GENERATED
+        {
             if (column == (int)PersonalAccWrapper.BankAccountForwardContractIndexEnum.BACNTRS_DATE)
-            {//GENERATED
+            {
                 Format = VFormatType.CTY_DATE;
             }
             else if (column == (int)PersonalAccWrapper.BankAccountForwardContractIndexEnum.BACNTRS_CONTRACTNOMINAL ||
                      column == (int)PersonalAccWrapper.BankAccountForwardContractIndexEnum.BACNTRS_FIRSTNOMINAL)
-            {//GENERATED
+            {
                 Format = VFormatType.CTY_NUMERIC;
                 // Nominal amounts use the same negated base-currency decimal rule as the agreement
                 // amounts.
                 DecimalPlaces = -GetBaseCurrency().DecimalPlaces;
                 if (DecimalPlaces < 0)
-                {//GENERATED
+                {
                     DecimalPlaces = 0;
                 }
             }
             else if (column == (int)PersonalAccWrapper.BankAccountForwardContractIndexEnum.BACNTRS_EXPIRATIONDATE)
-            {//GENERATED
+            {
                 Format = VFormatType.CTY_DATETIME;
             }
         }
@@ -3695,10 +3528,8 @@ namespace BankAccountsMaintenance
                     }
                     else
                     {
-                        //GENERATED
                         mFrame.CurrencyComboBox.SelectedIndex = this.mCurrencyStrings.GetIndex(this.mStateHelper.GetBaseCurrency());
                     }
-                    //GENERATED
                     mFrame.CurrencyComboBox.Enabled = true;
                 }
             }
@@ -3708,7 +3539,6 @@ namespace BankAccountsMaintenance
             }
         }
 
-        //GENERATED
         public void SetPaymentExportFormat()
         {
             this.EnableSave();
@@ -3716,7 +3546,6 @@ namespace BankAccountsMaintenance
             this.UpdateReferenceLabels();
         }
 
-        //GENERATED
         public void SetPaymentExportPath()
         {
             FolderBrowserDialog theDialog_l;
@@ -3879,7 +3708,6 @@ namespace BankAccountsMaintenance
 
         public void TransferFileNamePanelButtonClick()
         {
-            //GENERATED
             if (mFrame.OpenDialog1.ShowDialog() == DialogResult.OK)
             {
                 // The save is enabled before the path is copied into the field.
@@ -3888,7 +3716,6 @@ namespace BankAccountsMaintenance
             }
         }
 
-        //GENERATED
         public void BackupDirEditPanelButtonClick()
         {
             FolderBrowserDialog theDialog_l;
@@ -3903,10 +3730,8 @@ namespace BankAccountsMaintenance
             theDialog_l.Dispose();
         }
 
-        //GENERATED
         public void BankStatementTransferFormatVComboBoxChange()
         {
-            //GENERATED
             if (mDocumentController.IsInUpdate())
             {
                 return;
@@ -3917,7 +3742,6 @@ namespace BankAccountsMaintenance
             this.BankStatementTransferFormatChanged();
         }
 
-        //GENERATED
         public void OCRACheckBoxClick()
         {
             this.EnableSave();
@@ -3925,7 +3749,6 @@ namespace BankAccountsMaintenance
             mFrame.ChequeTypeComboBox.Enabled = this.mFrame.OCRACheckBox.Checked;
         }
 
-        //GENERATED
         public void BankCountryComboBoxChange()
         {
             FrameworkWrapper.BankInstitutionFilter filter_l = null;
@@ -4014,7 +3837,6 @@ namespace BankAccountsMaintenance
                     mFrame.ChargesCurrencyComboBox.SelectedIndex = 0;
                 }
 
-                //GENERATED
                 ///////////////////////////////////////////////////////////////
                 // Bankcodenummer & Swift code integration/connection/filter //
                 ///////////////////////////////////////////////////////////////
@@ -4084,16 +3906,14 @@ namespace BankAccountsMaintenance
             this.GenerateSEPADataChanged();
         }
 
-        //GENERATED
         public void BankCodeNumberField1BoChange()
-        {//GENERATED
+        {
             FrameworkWrapper.BankInstitution bankInstitution_l = null;
 
             // The save is enabled before the lookup, even when the entered code matches no
             // institution.
             this.EnableSave();
 
-            //GENERATED
             this.mFrame.BankCodeNumberField1.GetBankInstitution(ref bankInstitution_l);
 
             // A new, empty institution means no match. It is disposed, and the SWIFT, name and
@@ -4104,14 +3924,12 @@ namespace BankAccountsMaintenance
                 return;
             }
 
-            //GENERATED
             try
-            {//GENERATED
+            {
                 this.mFrame.SwiftVEdit.Text = bankInstitution_l.GetBic();
                 this.mFrame.BankNameEdit.Text = bankInstitution_l.GetCode().ToString();
-                //GENERATED
                 try
-                {//GENERATED
+                {
                     // The country is found by name first, then by ISO code. If neither is found,
                     // the country is left as it was and no error is shown.
                     this.mFrame.BankCountryComboBox.SelectedIndex = this.mCountryShortStringList.GetIndex(bankInstitution_l.GetCountry().ToString());
@@ -4120,31 +3938,29 @@ namespace BankAccountsMaintenance
                     this.BankCountryComboBoxChange();
                 }
                 catch (BaseWrapper.InternalException)
-                {//GENERATED
+                {
                     try
-                    {//GENERATED
+                    {
                         this.mFrame.BankCountryComboBox.SelectedIndex = this.mCountryShortStringList.GetIndexByIsoCode(bankInstitution_l.GetIsoCountry());
                         this.BankCountryComboBoxChange();
                     }
                     catch (BaseWrapper.InternalException)
-                    {//GENERATED
+                    {
                     }
                 }
             }
             finally
-            {//GENERATED
+            {
                 bankInstitution_l.Dispose();
             }
         }
 
-        //GENERATED
         public void SwiftCodeField1BoChange()
-        {//GENERATED
+        {
             FrameworkWrapper.BankInstitution bankInstitution_l = null;
 
             this.EnableSave();
 
-            //GENERATED
             this.mFrame.SwiftVEdit.GetBankInstitution(ref bankInstitution_l);
 
             // Same as the bank code handler, except that the institution is looked up by its SWIFT
@@ -4155,51 +3971,45 @@ namespace BankAccountsMaintenance
                 return;
             }
 
-            //GENERATED
             try
-            {//GENERATED
-                //GENERATED
+            {
                 this.mFrame.BankCodeNumberField1.Text = bankInstitution_l.GetBankCodeNumber().ToString();
                 this.mFrame.BankNameEdit.Text = bankInstitution_l.GetCode().ToString();
-                //GENERATED
                 try
-                {//GENERATED
+                {
                     this.mFrame.BankCountryComboBox.SelectedIndex = this.mCountryShortStringList.GetIndex(bankInstitution_l.GetCountry().ToString());
                     this.BankCountryComboBoxChange();
                 }
                 catch (BaseWrapper.InternalException)
-                {//GENERATED
+                {
                     try
-                    {//GENERATED
+                    {
                         this.mFrame.BankCountryComboBox.SelectedIndex = this.mCountryShortStringList.GetIndexByIsoCode(bankInstitution_l.GetIsoCountry());
                         this.BankCountryComboBoxChange();
                     }
                     catch (BaseWrapper.InternalException)
-                    {//GENERATED
+                    {
                     }
                 }
             }
             finally
-            {//GENERATED
+            {
                 bankInstitution_l.Dispose();
             }
         }
 
-        //GENERATED
         private void InitializeOnce()
-        {//GENERATED
+        {
             // These lists are built once for the life of the state. Later calls do nothing.
             if (!this.mInitializedOnce)
-            {//GENERATED
+            {
                 this.mInitializedOnce = true;
 
                 /////////////////////////
                 // ASCII TRANSFER TYPE //
                 /////////////////////////
-                //GENERATED
                 this.mASCIITransferFormatStringList = new VPersonalAccStringLists.ASCIITransferFormatStringList(PersonalAccWrapper.AsciiFormatTypeEnum.BWASCII_NATIONALCOUNTRIES, true);
 
-                //GENERATED
                 this.mBankStatementExportFormatStringList = new FrameworkStringLists.PaymentExportFormatStringList(
                     FrameworkWrapper.PaymentExportFormatTypeEnum.BW_PE_TPT_BANK_STATEMENTS,
                     true);
@@ -4215,7 +4025,7 @@ namespace BankAccountsMaintenance
         /// <param name="aCountryShort">the country to look up or add.</param>
         /// <returns>the index of the country in the list.</returns>
         private int GetCountryIndexAndUpdateComboBoxes(BaseWrapper.CountryShort aCountryShort)
-        {//GENERATED
+        {
             // The country is added to the shared list if it is missing. Both combos are then given
             // the list again, so they show the new item.
             int validIndex_l;
@@ -4228,9 +4038,8 @@ namespace BankAccountsMaintenance
             return validIndex_l;
         }
 
-        //GENERATED
         private void InitPaymentAndReceiptInCirculation()
-        {//GENERATED
+        {
             PersonalAccWrapper.BankAccountTypeEnum ptype;
 
             bool paymentinCircu_l;
@@ -4240,13 +4049,11 @@ namespace BankAccountsMaintenance
             // Both tabs are hidden for cash and credit accounts. For other types, each tab follows
             // its own company mode.
             ptype = this.mAccountTypeStringList.GetEnum(this.mFrame.AccountTypeComboBox.SelectedIndex);
-            //GENERATED
             switch (ptype)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.CASH:
                 case PersonalAccWrapper.BankAccountTypeEnum.CREDIT:
                     {
-                        //GENERATED
                         paymentinCircu_l = false;
                         break;
                     }
@@ -4262,7 +4069,6 @@ namespace BankAccountsMaintenance
                 case PersonalAccWrapper.BankAccountTypeEnum.CASH:
                 case PersonalAccWrapper.BankAccountTypeEnum.CREDIT:
                     {
-                        //GENERATED
                         conciliation_l = false;
                         break;
                     }
@@ -4273,7 +4079,6 @@ namespace BankAccountsMaintenance
                     }
             }
 
-            //GENERATED
             if (conciliation_l)
             {
                 this.mFrame.PageControl1.ShowPage(this.mFrame.OtherNCodesTabSheet);
@@ -4282,7 +4087,6 @@ namespace BankAccountsMaintenance
             {
                 this.mFrame.PageControl1.HidePage(this.mFrame.OtherNCodesTabSheet);
             }
-            //GENERATED
             if (paymentinCircu_l)
             {
                 this.mFrame.PageControl1.ShowPage(this.mFrame.TabSheetInCirculation);
@@ -4301,7 +4105,6 @@ namespace BankAccountsMaintenance
         {
             if (mStateHelper.CheckCompany(mDocumentController.GetCurrentCompany()))
             {
-                //GENERATED
                 mStateHelper.SetCompanyShort(mDocumentController.GetCurrentCompany());
                 // The helper date is set to a new VDate, which is disposed right after. SetDate
                 // must copy the value.
@@ -4309,21 +4112,13 @@ namespace BankAccountsMaintenance
                 {
                     this.mStateHelper.SetDate(theDate_l);
                 }
-                //GENERATED
                 if (this.mDocTypeBankreceiptsStringList != null) this.mDocTypeBankreceiptsStringList.Dispose();
-                //GENERATED
                 this.mDocTypeBankreceiptsStringList = new NomledgerStringLists.DocumentTypeStringList(this.mStateHelper.GetCompanyShort(), NomledgerWrapper.DocumentCategoryEnum.BANK_RECEIPTS, true);
-                //GENERATED
                 if (this.mDocTypeBankpaymentsStringList != null) this.mDocTypeBankpaymentsStringList.Dispose();
-                //GENERATED
                 this.mDocTypeBankpaymentsStringList = new NomledgerStringLists.DocumentTypeStringList(this.mStateHelper.GetCompanyShort(), NomledgerWrapper.DocumentCategoryEnum.BANK_PAYMENTS, true);
-                //GENERATED
                 if (this.mDocTypeCashreceiptsStringList != null) this.mDocTypeCashreceiptsStringList.Dispose();
-                //GENERATED
                 this.mDocTypeCashreceiptsStringList = new NomledgerStringLists.DocumentTypeStringList(this.mStateHelper.GetCompanyShort(), NomledgerWrapper.DocumentCategoryEnum.CASH_RECEIPTS, true);
-                //GENERATED
                 if (this.mDocTypeCashpaymentsStringList != null) this.mDocTypeCashpaymentsStringList.Dispose();
-                //GENERATED
                 this.mDocTypeCashpaymentsStringList = new NomledgerStringLists.DocumentTypeStringList(this.mStateHelper.GetCompanyShort(), NomledgerWrapper.DocumentCategoryEnum.CASH_PAYMENTS, true);
 
 
@@ -4359,7 +4154,6 @@ namespace BankAccountsMaintenance
                 {
                     this.mUsesPaymentAndReceiptInCirculation = false;
                 }
-                //GENERATED
                 this.mUsesReconciliation = mStateHelper.GetFinanceSetup().GetBankReconciliation();
 
                 // mandatory cheque number
@@ -4376,9 +4170,7 @@ namespace BankAccountsMaintenance
                 // its first entry is selected.
                 if (mSequenceNumberForDirectDebitFileStringList != null) mSequenceNumberForDirectDebitFileStringList.Dispose();
                 mSequenceNumberForDirectDebitFileStringList = new NomledgerStringLists.SequenceNumberForDirectDebitFileStringList(mStateHelper.GetCompanyShort(), true);
-                //GENERATED
                 mFrame.SequenceNoDirectDebitFileComboBox.VItems = mSequenceNumberForDirectDebitFileStringList;
-                //GENERATED
                 mFrame.SequenceNoDirectDebitFileComboBox.SelectedIndex = 0;
             }
         }
@@ -4388,24 +4180,24 @@ namespace BankAccountsMaintenance
         /// finally block dispose the copy only if handing it over failed.
         /// </summary>
         private void GetLedger(out NomledgerWrapper.NominalLedger theObject)
-        {//GENERATED
+        {
             uint newInstanceStatus_l = 0;
 
             NomledgerWrapper.NominalLedger newObject_l = new NomledgerWrapper.NominalLedger(this.mStateHelper.GetFinanceSetup().GetLedger());
 
             bool ok = false;
             try
-            {//GENERATED
+            {
                 newInstanceStatus_l = newInstanceStatus_l | 1u;
                 theObject = newObject_l;
                 ok = true;
             }
             finally
-            {//GENERATED
+            {
                 if (!ok)
                 {
                     if ((newInstanceStatus_l & 1u) != 0)
-                    {//GENERATED
+                    {
                         newInstanceStatus_l = newInstanceStatus_l & ~1u;
                         newObject_l.Dispose();
                     }
@@ -4413,17 +4205,15 @@ namespace BankAccountsMaintenance
             }
         }
 
-        //GENERATED
         private FrameworkWrapper.VCurrency GetBaseCurrency()
-        {//GENERATED
+        {
             FrameworkWrapper.VCurrency b;
             try
-            {//GENERATED
-                //GENERATED
+            {
                 b = new FrameworkWrapper.VCurrency(this.mStateHelper.GetBaseCurrency());
             }
             catch (NomledgerHelpers.VAccountingStateHelperException)
-            {//GENERATED
+            {
                 // An empty VCurrency may report DecimalPlaces 0. The grid formats then show 0
                 // decimal places.
                 b = new FrameworkWrapper.VCurrency();
