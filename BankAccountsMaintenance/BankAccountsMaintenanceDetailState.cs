@@ -1,8 +1,5 @@
 namespace BankAccountsMaintenance
 {
-    using System.Runtime.ExceptionServices;
-    using System.Runtime.InteropServices;
-
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -470,12 +467,7 @@ namespace BankAccountsMaintenance
             UpdateActions();
         }
 
-        /// <summary>
-        /// This attribute lets the method handle corrupted-state exceptions from native wrappers,
-        /// so base.Dispose still runs.
-        /// </summary>
-        [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             // Managed teardown runs only when disposing explicitly. The finalizer path goes
             // straight to the base with false.

@@ -54,11 +54,6 @@ namespace BankAccountsMaintenance
         #endregion
         
         #region DESTRUCTOR      
-        /// <summary>
-        /// Dispose must still release the frame and helper even if unwinding from a corrupted state
-        /// exception, so such exceptions are allowed to reach this finally.
-        /// </summary>
-        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
         protected override void Dispose(bool disposing)
         {
             if (disposing)

@@ -4,8 +4,6 @@ namespace BankAccountsMaintenance
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.ExceptionServices;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
     using FrameworkWrapper;
     using ForwardSoftware.Windows.Forms;
@@ -617,10 +615,9 @@ namespace BankAccountsMaintenance
             actionProvider.SetAction(this.ReloadToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "ReloadAction"));
         }
         
-        [HandleProcessCorruptedStateExceptions()]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

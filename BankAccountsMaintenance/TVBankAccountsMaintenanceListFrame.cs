@@ -298,9 +298,9 @@ namespace BankAccountsMaintenance
 		/// and the finally block makes the base dispose run even when that release throws; with
 		/// false only the base runs, so no managed objects are touched.
 		/// </summary>
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
