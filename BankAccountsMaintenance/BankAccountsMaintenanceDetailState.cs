@@ -475,9 +475,9 @@ namespace BankAccountsMaintenance
             {
                 try
                 {
-                    // The generated cleanup is in a try block, so base.Dispose(true) runs even if
+                    // The cleanup is in a try block, so base.Dispose(true) runs even if
                     // one of the resources throws.
-                    this.Dispose_CreatorGenerated();
+                    this.DisposeMembers();
                 }
                 finally
                 {

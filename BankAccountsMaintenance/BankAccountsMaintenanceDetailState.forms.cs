@@ -214,7 +214,7 @@ namespace BankAccountsMaintenance
             }
         }
 
-        private void Dispose_CreatorGenerated()
+        private void DisposeMembers()
         {
             System.IDisposable disposable_l;
 

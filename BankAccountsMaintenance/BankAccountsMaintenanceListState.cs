@@ -62,7 +62,7 @@ namespace BankAccountsMaintenance
                 {
                     // Detaches the frame from this state before the helper goes away; base
                     // disposal runs afterwards even if this throws.
-                    ExceptionDispose();
+                    DisposeMembers();
                 }
                 finally
                 {
@@ -74,7 +74,7 @@ namespace BankAccountsMaintenance
                 base.Dispose(false);
             }
         }
-        private void ExceptionDispose()
+        private void DisposeMembers()
         {            
             this.mFrame.SetState(null);
             

@@ -89,7 +89,7 @@ namespace BankAccountsMaintenance
             return this.mBankAccountsMaintenanceController;
         }
 
-        private void dx()
+        private void DisposeComponents()
         {
             if (this.components != null)
             {
@@ -621,7 +621,7 @@ namespace BankAccountsMaintenance
             {
                 try
                 {
-                    this.dx();
+                    this.DisposeComponents();
                     return;
                 }
                 finally

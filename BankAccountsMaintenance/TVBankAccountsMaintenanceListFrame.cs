@@ -1,6 +1,5 @@
 namespace BankAccountsMaintenance
 {
-	using System;
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
@@ -62,17 +61,13 @@ namespace BankAccountsMaintenance
 		/// Disposes the container that owns the popup menu and the action list, which were created
 		/// with it in InitializeComponent.
 		/// </summary>
-		private void dv()
+		private void DisposeComponents()
 		{
 			if (this.components != null)
 			{
-				IDisposable components = this.components;
-				if (components != null)
-				{
-					components.Dispose();
-				} // if
+				this.components.Dispose();
 			} // if
-		} // dv
+		} // DisposeComponents
 		
 		private void InitializeComponent()
 		{
@@ -304,7 +299,7 @@ namespace BankAccountsMaintenance
 			{
 				try
 				{
-					this.dv();
+					this.DisposeComponents();
 				}
 				finally
 				{
