@@ -48,10 +48,10 @@ namespace BankAccountsMaintenance
                 // SelectedIndex back to the enum by that same position, so the two orders must
                 // stay in step.
                 this.mAccountTypeStringList = new VCashbookStringLists.BankAccountTypeStringList();
-                ((System.Windows.Forms.ComboBox)this.mFrame.AccountTypeComboBox).Items.AddRange(((VarCom10.TTntStringList)this.mAccountTypeStringList).Strings.ToArray());
+                this.mFrame.AccountTypeComboBox.Items.AddRange(this.mAccountTypeStringList.Strings.ToArray());
                 // The translator is registered under a key. When the language changes,
                 // TranslationStarted reloads the combo from this list.
-                this.GetTranslator().Register((VarCom10.VStringList)this.mAccountTypeStringList, "1100");
+                this.GetTranslator().Register(this.mAccountTypeStringList, "1100");
 
 
                 this.mCurrencyStrings = new FrameworkStringLists.CurrencyStringList();
@@ -66,12 +66,12 @@ namespace BankAccountsMaintenance
                 this.mFrame.LanguageComboBox.VItems = this.mDefaultLanguages;
 
                 this.mChequeTypeEnumStringList = new VCashbookStringLists.ChequeTypeEnumStringList();
-                ((System.Windows.Forms.ComboBox)this.mFrame.ChequeTypeComboBox).Items.AddRange(((VarCom10.TTntStringList)this.mChequeTypeEnumStringList).Strings.ToArray());
-                this.GetTranslator().Register((VarCom10.VStringList)this.mChequeTypeEnumStringList, "ChequeTypeEnumStringList");
+                this.mFrame.ChequeTypeComboBox.Items.AddRange(this.mChequeTypeEnumStringList.Strings.ToArray());
+                this.GetTranslator().Register(this.mChequeTypeEnumStringList, "ChequeTypeEnumStringList");
 
                 this.mMaturityTypeEnumStringList = new VCashbookStringLists.MaturityTypeEnumStringList();
-                ((System.Windows.Forms.ComboBox)this.mFrame.MaturityComboBox).Items.AddRange(((VarCom10.TTntStringList)this.mMaturityTypeEnumStringList).Strings.ToArray());
-                this.GetTranslator().Register((VarCom10.VStringList)this.mMaturityTypeEnumStringList, "MaturityTypeEnumStringList");
+                this.mFrame.MaturityComboBox.Items.AddRange(this.mMaturityTypeEnumStringList.Strings.ToArray());
+                this.GetTranslator().Register(this.mMaturityTypeEnumStringList, "MaturityTypeEnumStringList");
 
                 {
                     // The country list comes from the document controller by name, not from a new
@@ -141,7 +141,7 @@ namespace BankAccountsMaintenance
                 {
                     if (chequeFormats_l != null) chequeFormats_l.Dispose();
                 }
-                ((System.Windows.Forms.ComboBox)this.mFrame.ChequeXMLFileComboBox).Items.AddRange(this.mChequeXMLStrings.Strings.ToArray());
+                this.mFrame.ChequeXMLFileComboBox.Items.AddRange(this.mChequeXMLStrings.Strings.ToArray());
 
                 // Bill of exchange layouts follow the same pattern: a blank entry, then fixed
                 // reports, then exporter classes found at runtime.
@@ -170,7 +170,7 @@ namespace BankAccountsMaintenance
                 {
                     if (billFormats_l != null) billFormats_l.Dispose();
                 }
-                ((System.Windows.Forms.ComboBox)this.mFrame.BillOfExchangeFormComboBox).Items.AddRange(this.mBillOfExchangeLayouts.Strings.ToArray());
+                this.mFrame.BillOfExchangeFormComboBox.Items.AddRange(this.mBillOfExchangeLayouts.Strings.ToArray());
 
                 this.mBankStatementTransferFormatTypeStringList = new VPersonalAccStringLists.BankStatementTransferFormatTypeStringList();
                 // The MT940 entry is removed before the list is registered and copied into the
@@ -182,13 +182,13 @@ namespace BankAccountsMaintenance
                     // numbers.
                     this.mBankStatementTransferFormatTypeStringList.RemoveVObject(PersonalAccWrapper.BankStatementTransferFormatTypeEnum.BSTFRT_MT940);
                 }
-                this.GetTranslator().Register((VarCom10.VStringList)this.mBankStatementTransferFormatTypeStringList, "BankStatementTransferFormatTypeStringList");
-                ((System.Windows.Forms.ComboBox)this.mFrame.BankStatementTransferFormatVComboBox).Items.AddRange(((VarCom10.TTntStringList)this.mBankStatementTransferFormatTypeStringList).Strings.ToArray());
+                this.GetTranslator().Register(this.mBankStatementTransferFormatTypeStringList, "BankStatementTransferFormatTypeStringList");
+                this.mFrame.BankStatementTransferFormatVComboBox.Items.AddRange(this.mBankStatementTransferFormatTypeStringList.Strings.ToArray());
 
 
                 this.mTransactionDateTypeStrings = new VCashbookStringLists.TransactionDateTypeStringList();
-                this.GetTranslator().Register((VarCom10.VStringList)this.mTransactionDateTypeStrings, "TransactionDateTypeStringList");
-                ((System.Windows.Forms.ComboBox)this.mFrame.TransactionDateVComboBox).Items.AddRange(((VarCom10.TTntStringList)this.mTransactionDateTypeStrings).Strings.ToArray());
+                this.GetTranslator().Register(this.mTransactionDateTypeStrings, "TransactionDateTypeStringList");
+                this.mFrame.TransactionDateVComboBox.Items.AddRange(this.mTransactionDateTypeStrings.Strings.ToArray());
                 // The transaction date combo starts with no selection.
                 this.mFrame.TransactionDateVComboBox.SelectedIndex = -1;
 
@@ -216,8 +216,6 @@ namespace BankAccountsMaintenance
 
         private void DisposeMembers()
         {
-            System.IDisposable disposable_l;
-
             // The frame is detached from this state first, so frame callbacks that run during
             // teardown do not reach a half-disposed state.
             mFrame.SetState(null);
@@ -230,12 +228,8 @@ namespace BankAccountsMaintenance
                 if (this.mDocTypeCashreceiptsStringList != null) this.mDocTypeCashreceiptsStringList.Dispose();
                 if (this.mDocTypeCashpaymentsStringList != null) this.mDocTypeCashpaymentsStringList.Dispose();
                 if (this.mChequeTypeEnumStringList != null) this.mChequeTypeEnumStringList.Dispose();
-                // The two layout lists are declared as TTntStringList and are disposed only if
-                // they implement IDisposable.
-                disposable_l = this.mBillOfExchangeLayouts as System.IDisposable;
-                if (disposable_l != null) disposable_l.Dispose();
-                disposable_l = this.mChequeXMLStrings as System.IDisposable;
-                if (disposable_l != null) disposable_l.Dispose();
+                if (this.mBillOfExchangeLayouts != null) this.mBillOfExchangeLayouts.Dispose();
+                if (this.mChequeXMLStrings != null) this.mChequeXMLStrings.Dispose();
                 if (this.mCurrencyStrings != null) this.mCurrencyStrings.Dispose();
                 if (this.mChargesCurrencyStrings != null) this.mChargesCurrencyStrings.Dispose();
                 if (this.mDefaultLanguages != null) this.mDefaultLanguages.Dispose();
@@ -243,8 +237,7 @@ namespace BankAccountsMaintenance
                 if (this.mSelectAccount != null) this.mSelectAccount.Dispose();
                 // The shadow business object is disposed and then set to null. Later null checks,
                 // such as in CanEditAgreement, then see it as gone.
-                disposable_l = this.mShadowBo as System.IDisposable;
-                if (disposable_l != null) disposable_l.Dispose();
+                if (this.mShadowBo != null) this.mShadowBo.Dispose();
             }
             {
                 this.mShadowBo = null;
@@ -445,26 +438,26 @@ namespace BankAccountsMaintenance
             // after the translated strings are reloaded.
             int index_l;
             index_l = this.mFrame.AccountTypeComboBox.SelectedIndex;
-            ((System.Windows.Forms.ComboBox)this.mFrame.AccountTypeComboBox).Items.Clear();
-            ((System.Windows.Forms.ComboBox)this.mFrame.AccountTypeComboBox).Items.AddRange(((VarCom10.TTntStringList)this.mAccountTypeStringList).Strings.ToArray());
+            this.mFrame.AccountTypeComboBox.Items.Clear();
+            this.mFrame.AccountTypeComboBox.Items.AddRange(this.mAccountTypeStringList.Strings.ToArray());
             // Restoring by index works only because translation keeps the item order and the item
             // count the same.
             this.mFrame.AccountTypeComboBox.SelectedIndex = index_l;
             index_l = this.mFrame.ChequeTypeComboBox.SelectedIndex;
-            ((System.Windows.Forms.ComboBox)this.mFrame.ChequeTypeComboBox).Items.Clear();
-            ((System.Windows.Forms.ComboBox)this.mFrame.ChequeTypeComboBox).Items.AddRange(((VarCom10.TTntStringList)this.mChequeTypeEnumStringList).Strings.ToArray());
+            this.mFrame.ChequeTypeComboBox.Items.Clear();
+            this.mFrame.ChequeTypeComboBox.Items.AddRange(this.mChequeTypeEnumStringList.Strings.ToArray());
             this.mFrame.ChequeTypeComboBox.SelectedIndex = index_l;
             index_l = this.mFrame.MaturityComboBox.SelectedIndex;
-            ((System.Windows.Forms.ComboBox)this.mFrame.MaturityComboBox).Items.Clear();
-            ((System.Windows.Forms.ComboBox)this.mFrame.MaturityComboBox).Items.AddRange(((VarCom10.TTntStringList)this.mMaturityTypeEnumStringList).Strings.ToArray());
+            this.mFrame.MaturityComboBox.Items.Clear();
+            this.mFrame.MaturityComboBox.Items.AddRange(this.mMaturityTypeEnumStringList.Strings.ToArray());
             this.mFrame.MaturityComboBox.SelectedIndex = index_l;
             index_l = this.mFrame.BankStatementTransferFormatVComboBox.SelectedIndex;
-            ((System.Windows.Forms.ComboBox)this.mFrame.BankStatementTransferFormatVComboBox).Items.Clear();
-            ((System.Windows.Forms.ComboBox)this.mFrame.BankStatementTransferFormatVComboBox).Items.AddRange(((VarCom10.TTntStringList)this.mBankStatementTransferFormatTypeStringList).Strings.ToArray());
+            this.mFrame.BankStatementTransferFormatVComboBox.Items.Clear();
+            this.mFrame.BankStatementTransferFormatVComboBox.Items.AddRange(this.mBankStatementTransferFormatTypeStringList.Strings.ToArray());
             this.mFrame.BankStatementTransferFormatVComboBox.SelectedIndex = index_l;
             index_l = this.mFrame.TransactionDateVComboBox.SelectedIndex;
-            ((System.Windows.Forms.ComboBox)this.mFrame.TransactionDateVComboBox).Items.Clear();
-            ((System.Windows.Forms.ComboBox)this.mFrame.TransactionDateVComboBox).Items.AddRange(((VarCom10.TTntStringList)this.mTransactionDateTypeStrings).Strings.ToArray());
+            this.mFrame.TransactionDateVComboBox.Items.Clear();
+            this.mFrame.TransactionDateVComboBox.Items.AddRange(this.mTransactionDateTypeStrings.Strings.ToArray());
             this.mFrame.TransactionDateVComboBox.SelectedIndex = index_l;
         }
 
@@ -1408,12 +1401,12 @@ namespace BankAccountsMaintenance
                 }
                 finally
                 {
-                    ((System.IDisposable)category_l).Dispose();
+                    category_l.Dispose();
                 }
             }
             finally
             {
-                ((System.IDisposable)filter_l).Dispose();
+                filter_l.Dispose();
             }
         }
 
@@ -1594,12 +1587,12 @@ namespace BankAccountsMaintenance
                 }
                 finally
                 {
-                    ((System.IDisposable)category_l).Dispose();
+                    category_l.Dispose();
                 }
             }
             finally
             {
-                ((System.IDisposable)filter_l).Dispose();
+                filter_l.Dispose();
             }
         }
 
@@ -3852,7 +3845,7 @@ namespace BankAccountsMaintenance
                     }
                     finally
                     {
-                        ((System.IDisposable)isoCode_l).Dispose();
+                        isoCode_l.Dispose();
                     }
 
                     // The same filter object goes to all three fields and is disposed right after.
