@@ -1,7 +1,6 @@
 using VarCom10;
 using BaseWrapper;
 using NomledgerWrapper;
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using NomledgerHelpers;
@@ -296,12 +295,7 @@ namespace BankAccountsMaintenance
             // The old shadow copy is disposed before being replaced so it is not leaked.
             if (detailState.mShadowBo != null)
             {
-                IDisposable tmp = detailState.mShadowBo as IDisposable;
-                
-                if (tmp != null)
-                {
-                    tmp.Dispose();
-                }
+                detailState.mShadowBo.Dispose();
                 
                 detailState.mShadowBo = null;
             }
