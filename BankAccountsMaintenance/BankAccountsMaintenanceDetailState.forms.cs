@@ -76,9 +76,9 @@ namespace BankAccountsMaintenance
                 {
                     // The country list comes from the document controller by name, not from a new
                     // instance. Both country combos share this one list.
-                    System.String other_l = "CountryShortStringList";
+                    System.String listName_l = "CountryShortStringList";
 
-                    this.mCountryShortStringList = (FrameworkStringLists.CountryShortStringList)this.mDocumentController.GetStringList(ref other_l);
+                    this.mCountryShortStringList = (FrameworkStringLists.CountryShortStringList)this.mDocumentController.GetStringList(ref listName_l);
                     this.mFrame.CountryComboBox.VItems = this.mCountryShortStringList;
                     // The bank country combo and the address country combo use the same list
                     // object. GetCountryIndexAndUpdateComboBoxes has to reassign it to both.
@@ -3486,11 +3486,11 @@ namespace BankAccountsMaintenance
         /// </summary>
         public void DiverseCheckBoxClick()
         {
-            FrameworkWrapper.VCurrency aux_l;
+            FrameworkWrapper.VCurrency currency_l;
 
             PersonalAccWrapper.SpecificCashSetting cashBo_l = null;
 
-            aux_l = null;
+            currency_l = null;
 
             // The guard runs while the combo selection changes. It presumably holds back the
             // controller's change handling until the guard is disposed.
@@ -3507,16 +3507,16 @@ namespace BankAccountsMaintenance
                     if (this.mShadowBo.HasSpecificCashSetting && this.mShadowBo.SpecificCashSettingProp.HasCurrency)
                     {
                         cashBo_l = this.mShadowBo.SpecificCashSettingProp;
-                        aux_l = cashBo_l.Currency;
+                        currency_l = cashBo_l.Currency;
                         // A cash currency that is still new has never been stored, so the base
                         // currency is shown instead.
-                        if (aux_l.IsNew())
+                        if (currency_l.IsNew())
                         {
                             mFrame.CurrencyComboBox.SelectedIndex = this.mCurrencyStrings.GetIndex(this.mStateHelper.GetBaseCurrency());
                         }
                         else
                         {
-                            mFrame.CurrencyComboBox.SelectedIndex = this.mCurrencyStrings.GetIndex(aux_l);
+                            mFrame.CurrencyComboBox.SelectedIndex = this.mCurrencyStrings.GetIndex(currency_l);
                         }
                     }
                     else
@@ -3757,9 +3757,9 @@ namespace BankAccountsMaintenance
             {
                 this.EnableSave();
 
-                int tmp_l = mFrame.BankCountryComboBox.SelectedIndex;
+                int countryIndex_l = mFrame.BankCountryComboBox.SelectedIndex;
 
-                ctry_l = mCountryShortStringList.GetObject(ref tmp_l);
+                ctry_l = mCountryShortStringList.GetObject(ref countryIndex_l);
 
                 // The PC code field exists only for Swiss banks. Other countries hide it and clear
                 // its value, so a hidden value is never saved.
@@ -4033,7 +4033,7 @@ namespace BankAccountsMaintenance
 
         private void InitPaymentAndReceiptInCirculation()
         {
-            PersonalAccWrapper.BankAccountTypeEnum ptype;
+            PersonalAccWrapper.BankAccountTypeEnum accountType_l;
 
             bool paymentinCircu_l;
 
@@ -4041,8 +4041,8 @@ namespace BankAccountsMaintenance
 
             // Both tabs are hidden for cash and credit accounts. For other types, each tab follows
             // its own company mode.
-            ptype = this.mAccountTypeStringList.GetEnum(this.mFrame.AccountTypeComboBox.SelectedIndex);
-            switch (ptype)
+            accountType_l = this.mAccountTypeStringList.GetEnum(this.mFrame.AccountTypeComboBox.SelectedIndex);
+            switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.CASH:
                 case PersonalAccWrapper.BankAccountTypeEnum.CREDIT:
@@ -4057,7 +4057,7 @@ namespace BankAccountsMaintenance
                     }
             }
 
-            switch (ptype)
+            switch (accountType_l)
             {
                 case PersonalAccWrapper.BankAccountTypeEnum.CASH:
                 case PersonalAccWrapper.BankAccountTypeEnum.CREDIT:
@@ -4172,7 +4172,7 @@ namespace BankAccountsMaintenance
         /// Returns a new ledger copy that the caller owns and must dispose. The status bit lets the
         /// finally block dispose the copy only if handing it over failed.
         /// </summary>
-        private void GetLedger(out NomledgerWrapper.NominalLedger theObject)
+        private void GetLedger(out NomledgerWrapper.NominalLedger ledger)
         {
             uint newInstanceStatus_l = 0;
 
@@ -4182,7 +4182,7 @@ namespace BankAccountsMaintenance
             try
             {
                 newInstanceStatus_l = newInstanceStatus_l | 1u;
-                theObject = newObject_l;
+                ledger = newObject_l;
                 ok = true;
             }
             finally
@@ -4200,18 +4200,18 @@ namespace BankAccountsMaintenance
 
         private FrameworkWrapper.VCurrency GetBaseCurrency()
         {
-            FrameworkWrapper.VCurrency b;
+            FrameworkWrapper.VCurrency baseCurrency_l;
             try
             {
-                b = new FrameworkWrapper.VCurrency(this.mStateHelper.GetBaseCurrency());
+                baseCurrency_l = new FrameworkWrapper.VCurrency(this.mStateHelper.GetBaseCurrency());
             }
             catch (NomledgerHelpers.VAccountingStateHelperException)
             {
                 // An empty VCurrency may report DecimalPlaces 0. The grid formats then show 0
                 // decimal places.
-                b = new FrameworkWrapper.VCurrency();
+                baseCurrency_l = new FrameworkWrapper.VCurrency();
             }
-            return b;
+            return baseCurrency_l;
         }
     }
 }

@@ -15,15 +15,15 @@ namespace BankAccountsMaintenance
     {
         public TVBankAccountsMaintenanceForm()
         {
-            bool flag = false;
+            bool done = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                done = true;
             }
             finally
             {
-                if (!flag)
+                if (!done)
                 {
                     base.Dispose(true);
                 }
