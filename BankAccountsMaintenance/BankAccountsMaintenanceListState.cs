@@ -148,19 +148,19 @@ namespace BankAccountsMaintenance
         /// </summary>
         public override void FillData()
         {
-            BankAccount b = null;
+            BankAccount account = null;
             
             if (!IsValid()) return;
             
             using (Guard guard = new Guard(mDocumentController))       
             {    
-				b = GetSelected();
+				account = GetSelected();
 					
-				mGrid.SetCellValue((int)Cols.eCode, mPos, b.Code);
-				mGrid.SetCellValue((int)Cols.eShortName, mPos, b.ShortName);
-				mGrid.SetCellValue((int)Cols.eNominalAccount, mPos, (string)b.NominalAccount.GetCode());
+				mGrid.SetCellValue((int)Cols.eCode, mPos, account.Code);
+				mGrid.SetCellValue((int)Cols.eShortName, mPos, account.ShortName);
+				mGrid.SetCellValue((int)Cols.eNominalAccount, mPos, (string)account.NominalAccount.GetCode());
 				
-				BankAccountTypeEnum type = b.AccountType;
+				BankAccountTypeEnum type = account.AccountType;
 				
 				// Giro and deposit accounts share one setting shape, so bank, sorting code,
 				// account number, SWIFT and reference come from whichever setting matches the
@@ -170,9 +170,9 @@ namespace BankAccountsMaintenance
 					SpecificGiroAndDepositSetting setting = new SpecificGiroAndDepositSetting();
 					
 					if(type == BankAccountTypeEnum.BANK)
-						setting = new SpecificGiroAndDepositSetting(b.GiroSetting);
+						setting = new SpecificGiroAndDepositSetting(account.GiroSetting);
 					else if(type == BankAccountTypeEnum.DEPOSIT)
-						setting = new SpecificGiroAndDepositSetting(b.DepositSetting);
+						setting = new SpecificGiroAndDepositSetting(account.DepositSetting);
 					
 					// BANK
 					
@@ -180,7 +180,7 @@ namespace BankAccountsMaintenance
 					
 					// CURRENCY
 					
-					mGrid.SetCellValue((int)Cols.eCurrency, mPos, b.Currency.Code);
+					mGrid.SetCellValue((int)Cols.eCurrency, mPos, account.Currency.Code);
 					// COUNTRY CODE
 					
 					mGrid.SetCellValue((int)Cols.eCountryLocalizedName, mPos, bank.Country.CodeAndLocalizedDescription);
@@ -205,17 +205,17 @@ namespace BankAccountsMaintenance
 				{
 					// Credit accounts show only their currency; the other bank columns stay as they
 					// are.
-					mGrid.SetCellValue((int)Cols.eCurrency, mPos, b.Currency.Code);
+					mGrid.SetCellValue((int)Cols.eCurrency, mPos, account.Currency.Code);
 				}
 				else if(type == BankAccountTypeEnum.CASH)
 				{
 					// Cash accounts show a currency only when a specific cash setting with a
 					// currency exists.
-					if(b.HasSpecificCashSetting)
+					if(account.HasSpecificCashSetting)
 					{
-						if(b.SpecificCashSettingProp.HasCurrency)
+						if(account.SpecificCashSettingProp.HasCurrency)
 						{
-							mGrid.SetCellValue((int)Cols.eCurrency, mPos, b.SpecificCashSettingProp.Currency.Code);
+							mGrid.SetCellValue((int)Cols.eCurrency, mPos, account.SpecificCashSettingProp.Currency.Code);
 						}
 					} 
 				}
@@ -223,17 +223,17 @@ namespace BankAccountsMaintenance
         }
         public override void RetrieveData()
         {
-            BankAccount b = null;
+            BankAccount account = null;
             
             if ( !IsValid() ) return;                 
             // Nothing is copied back unless the row was edited, so unchanged accounts keep their
             // values.
             if ( !this.mChanged ) return;
             
-            b = GetSelected();
+            account = GetSelected();
 			
-			b.Code 		= mGrid.GetCellValueAsString((int)Cols.eCode, mPos);
-			b.ShortName = mGrid.GetCellValueAsString((int)Cols.eShortName, mPos);
+			account.Code 		= mGrid.GetCellValueAsString((int)Cols.eCode, mPos);
+			account.ShortName = mGrid.GetCellValueAsString((int)Cols.eShortName, mPos);
         }
         public override string GetId()
         {
