@@ -65,7 +65,7 @@ namespace CrtImplementationDetails
                 // Holding the lock keeps handlers from being added while the stack is being
                 // enumerated.
                 Monitor.Enter(@lock, ref taken);
-                foreach (EventHandler handler in ((IEnumerable)this))
+                foreach (EventHandler handler in this)
                 {
                     handler(source, arguments);
                 }
